@@ -1,0 +1,190 @@
+using System;
+using System.IO;
+using System.Linq;
+
+namespace MP3AudioEdit
+{
+    /// <summary>
+    /// Small settings and history files kept in the user's temp folder. Path.GetTempPath ends with
+    /// a separator, so the file name is appended directly.
+    /// </summary>
+    class LogInfo
+    {
+
+        private static int MaxLogs = 10;
+
+        public static void WriteOfCheckShowStartUp(bool bShow)
+        {
+            String strAppDataPath = Path.GetTempPath();
+            String strFileName = "cs.dat";
+
+            strAppDataPath += strFileName;
+
+            byte[] bytes = new byte[1];
+            if (bShow)
+                bytes[0] = 1;
+            else
+                bytes[0] = 0;
+
+            File.WriteAllBytes(strAppDataPath, bytes);
+        }
+
+        /// <summary>
+        /// A missing file means the start-up window is shown. Only a first byte of 0 hides it.
+        /// </summary>
+        public static bool CheckShowStartUp()
+        {
+            String strAppDataPath = Path.GetTempPath();
+            String strFileName = "cs.dat";
+
+            strAppDataPath += strFileName;
+
+            if (!File.Exists(strAppDataPath))
+            {
+                return true;
+            }
+
+            byte[] bytes = File.ReadAllBytes(strAppDataPath);
+
+            if (bytes[0] == 0)
+                return false;
+            return true;
+        }
+
+        /// <summary>
+        /// Keeps a recent-files list in rf.dat with the newest name on the last line.
+        /// </summary>
+        public static void AppendLogs(String strFileName)
+        {
+            String strAppDataPath = Path.GetTempPath();
+            String strSaveFileName = "rf.dat";
+            strAppDataPath += strSaveFileName;
+            string line;
+
+            System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
+
+            if (!File.Exists(strAppDataPath))
+            {
+                using (StreamWriter SW = File.CreateText(strAppDataPath))
+                {
+                    SW.WriteLine(strFileName);
+                }
+            }
+            else
+            {
+                using (StreamReader r = File.OpenText(strAppDataPath))
+                {
+                    while ((line = r.ReadLine()) != null)
+                    {
+                        list.Add(line);
+                    }
+
+                    // With exactly MaxLogs lines, k starts at 1, so one line is removed: the
+                    // oldest, at the top.
+                    if (list.Count >= MaxLogs)
+                    {
+                        for (int k = MaxLogs - list.Count + 1; k > 0; --k)
+                        {
+                            list.RemoveAt(0);
+                        }
+                    }
+                }
+
+                // The trimmed list is written back before the duplicate check, so trimming
+                // persists even when nothing is appended.
+                File.WriteAllLines(strAppDataPath, list.ToArray());
+
+                // A name equal to the last entry is not appended again, so reopening the same file
+                // adds no consecutive duplicate.
+                if (list.Count > 0 && list.Last() == strFileName)
+                {
+                    return;
+                }
+
+                using(StreamWriter SW = File.AppendText(strAppDataPath))
+                {
+                    SW.WriteLine(strFileName);
+                }
+                
+            }
+        }
+
+        public static void DeleteAllLogs()
+        {
+            String strAppDataPath = Path.GetTempPath();
+            String strSaveFileName = "rf.dat";
+            strAppDataPath += strSaveFileName;
+            File.Delete(strAppDataPath);
+        }
+
+        /// <summary>
+        /// Returns null, not an empty array, when no list has been saved yet.
+        /// </summary>
+        public static String[] ReadAllLogs()
+        {
+            string[] strArry = null;
+
+            String strAppDataPath = Path.GetTempPath();
+            String strSaveFileName = "rf.dat";
+            strAppDataPath += strSaveFileName;
+            if (!File.Exists(strAppDataPath))
+            {
+                return null;
+            }
+
+            strArry = File.ReadAllLines(strAppDataPath);
+            return strArry;
+        }
+
+        /// <summary>
+        /// Same trimming and duplicate rules as AppendLogs, but kept in bookmark.dat.
+        /// </summary>
+        public static void AppendBookMark(String strFileName)
+        {
+            String strAppDataPath = Path.GetTempPath();
+            String strSaveFileName = "bookmark.dat";
+            strAppDataPath += strSaveFileName;
+            string line;
+
+            System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
+
+            if (!File.Exists(strAppDataPath))
+            {
+                using (StreamWriter SW = File.CreateText(strAppDataPath))
+                {
+                    SW.WriteLine(strFileName);
+                }
+            }
+            else
+            {
+                using (StreamReader r = File.OpenText(strAppDataPath))
+                {
+                    while ((line = r.ReadLine()) != null)
+                    {
+                        list.Add(line);
+                    }
+
+                    if (list.Count >= MaxLogs)
+                    {
+                        for (int k = MaxLogs - list.Count + 1; k > 0; --k)
+                        {
+                            list.RemoveAt(0);
+                        }
+                    }
+                }
+
+                File.WriteAllLines(strAppDataPath, list.ToArray());
+
+                if (list.Count > 0 && list.Last() == strFileName)
+                {
+                    return;
+                }
+
+                using (StreamWriter SW = File.AppendText(strAppDataPath))
+                {
+                    SW.WriteLine(strFileName);
+                }
+            }
+        }
+    }
+}
