@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
 using System.Security;
+using WindowsFormsSoundControlLibrary;
 
 namespace MP3AudioEdit
 {
@@ -1104,7 +1105,7 @@ namespace MP3AudioEdit
             // A HorizontalScale of zero means the scale is hidden, so picking a unit while hidden
             // only changes the check marks; the unit is applied when the scale is shown again.
             if (menuItemHorizontalDecimal.Checked == true && PlayEngine.Instance.HorizontalScale != 0)
-                PlayEngine.Instance.HorizontalScale = (int)WaveScale.Decimal;
+                PlayEngine.Instance.HorizontalScale = (int)enHorizontalScale.TIME;
         }
 
         private void toolStripMenuItemSample_Click(object sender, EventArgs e)
@@ -1113,7 +1114,7 @@ namespace MP3AudioEdit
             menuItemHorizontalDecimal.Checked = !menuItemHorizontalSample.Checked;
 
             if (menuItemHorizontalSample.Checked == true && PlayEngine.Instance.HorizontalScale != 0)
-                PlayEngine.Instance.HorizontalScale = (int)WaveScale.Sample;
+                PlayEngine.Instance.HorizontalScale = (int)enHorizontalScale.SAMPLE;
         }
 
         private void toolStripMenuItemVisible_Click(object sender, EventArgs e)
@@ -1125,9 +1126,9 @@ namespace MP3AudioEdit
             if (menuItemHorizontalVisible.Checked == true)
             {
                 if (menuItemHorizontalSample.Checked == true)
-                    PlayEngine.Instance.HorizontalScale = (int)WaveScale.Sample;
+                    PlayEngine.Instance.HorizontalScale = (int)enHorizontalScale.SAMPLE;
                 else
-                    PlayEngine.Instance.HorizontalScale = (int)WaveScale.Decimal;            
+                    PlayEngine.Instance.HorizontalScale = (int)enHorizontalScale.TIME;            
             }
             else
                 PlayEngine.Instance.HorizontalScale = 0;
@@ -1145,8 +1146,8 @@ namespace MP3AudioEdit
             menuItemVerticalSampleValues.Checked = true;
             menuItemVerticalDecibelValues.Checked = false;
 
-            if (PlayEngine.Instance.WaveMode == (int)WaveForm.Waveform && PlayEngine.Instance.VerticalScale != 0)
-                PlayEngine.Instance.VerticalScale = (int)WaveScale.Scale;
+            if (PlayEngine.Instance.WaveMode == (int)enWaveMode.WAVE && PlayEngine.Instance.VerticalScale != 0)
+                PlayEngine.Instance.VerticalScale = (int)enVerticalScale.AMPLITUDE;
         }
   }
 }

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Windows;
 using System.IO;
 using System.ComponentModel;
+using WindowsFormsSoundControlLibrary;
 
 namespace MP3AudioEdit
 {
@@ -16,9 +17,9 @@ namespace MP3AudioEdit
         {
             menuItemVerticalSampleValues.Checked = false;
             menuItemVerticalDecibelValues.Checked = true;
-            if (PlayEngine.Instance.WaveMode == (int)WaveModes.WAVE_FORM &&
-                PlayEngine.Instance.VerticalScale != (int)VerticalScales.VERTICAL_SCALE_NONE)
-                PlayEngine.Instance.VerticalScale = (int)VerticalScales.VERTICAL_SCALE_DECIBEL_VALUES;
+            if (PlayEngine.Instance.WaveMode == (int)enWaveMode.WAVE &&
+                PlayEngine.Instance.VerticalScale != (int)enVerticalScale.NOVISIBLE)
+                PlayEngine.Instance.VerticalScale = (int)enVerticalScale.DECIBEL;
         }
 
         /// <summary>
@@ -30,18 +31,18 @@ namespace MP3AudioEdit
             menuItemVerticalVisible.Checked = menuItemVerticalVisible.Checked == true ? false : true;
             if (menuItemVerticalVisible.Checked == true)
             {
-                if (PlayEngine.Instance.WaveMode == (int)WaveModes.WAVE_FORM)
+                if (PlayEngine.Instance.WaveMode == (int)enWaveMode.WAVE)
                 {
                     if (menuItemVerticalSampleValues.Checked == true)
-                        PlayEngine.Instance.VerticalScale = (int)VerticalScales.VERTICAL_SCALE_SAMPLE_VALUES;
+                        PlayEngine.Instance.VerticalScale = (int)enVerticalScale.AMPLITUDE;
                     else
-                        PlayEngine.Instance.VerticalScale = (int)VerticalScales.VERTICAL_SCALE_DECIBEL_VALUES;
+                        PlayEngine.Instance.VerticalScale = (int)enVerticalScale.DECIBEL;
                 }
                 else
-                    PlayEngine.Instance.VerticalScale = (int)VerticalScales.VERTICAL_SCALE_FREQUENCIES;
+                    PlayEngine.Instance.VerticalScale = (int)enVerticalScale.FREQUENCY;
             }
             else
-                PlayEngine.Instance.VerticalScale = (int)VerticalScales.VERTICAL_SCALE_NONE;
+                PlayEngine.Instance.VerticalScale = (int)enVerticalScale.NOVISIBLE;
         }
 
         private void buttonSave1_Click(object sender, EventArgs e)
@@ -606,30 +607,30 @@ namespace MP3AudioEdit
 
         private void buttonWaveMode_Click(object sender, EventArgs e)
         {
-            PlayEngine.Instance.WaveMode = (int)WaveModes.WAVE_FORM;
+            PlayEngine.Instance.WaveMode = (int)enWaveMode.WAVE;
         }
 
         private void buttonSpectralMode_Click(object sender, EventArgs e)
         {
-            PlayEngine.Instance.WaveMode = (int)WaveModes.SPECTRUM_FORM;
+            PlayEngine.Instance.WaveMode = (int)enWaveMode.SPECTROGRAM;
             // The spectrum view has a frequency axis only, so the scale is forced to frequencies
             // here.
-            PlayEngine.Instance.VerticalScale = (int)VerticalScales.VERTICAL_SCALE_FREQUENCIES;
+            PlayEngine.Instance.VerticalScale = (int)enVerticalScale.FREQUENCY;
         }
 
         private void buttonLeftChannal_Click(object sender, EventArgs e)
         {
-            PlayEngine.Instance.DispMode = (int)DispModes.DISPLAY_LEFT;
+            PlayEngine.Instance.DispMode = (int)enDispMode.LEFT;
         }
 
         private void buttonRightChannal_Click(object sender, EventArgs e)
         {
-            PlayEngine.Instance.DispMode = (int)DispModes.DISPLAY_RIGHT;
+            PlayEngine.Instance.DispMode = (int)enDispMode.RIGHT;
         }
 
         private void buttonBothChannal_Click(object sender, EventArgs e)
         {
-            PlayEngine.Instance.DispMode = (int)DispModes.DISPLAY_BOTH;
+            PlayEngine.Instance.DispMode = (int)enDispMode.ALL;
         }
 
         private void buttonSetBookmark_Click(object sender, EventArgs e)
