@@ -33,10 +33,10 @@ namespace WindowsFormsSoundControlLibrary
 
         private void CreateGraphicsContent()
         {
-            if (grpThis == null)
-            {
-                grpThis = CreateGraphics();
-            }
+            // Made anew each time: under Mono a Graphics keeps the clip of the size it was made at.
+            if (grpThis != null)
+                grpThis.Dispose();
+            grpThis = CreateGraphics();
             // Brushes are rebuilt from the colour properties on every call, so colour changes take
             // effect on the next paint.
             brBack = new SolidBrush(clrBack);

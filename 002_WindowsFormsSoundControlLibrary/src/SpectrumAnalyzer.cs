@@ -72,7 +72,6 @@ namespace WindowsFormsSoundControlLibrary {
         /// notification from a registered player.
         /// </summary>
         public SpectrumAnalyzer() {
-            InitializeComponent();
             animationTimer = new DispatcherTimer(DispatcherPriority.ApplicationIdle);
             animationTimer.Interval = TimeSpan.FromMilliseconds(25);
             animationTimer.Tick += animationTimer_Tick;
@@ -85,6 +84,9 @@ namespace WindowsFormsSoundControlLibrary {
             flMaxFreq = (nSampRate) / 2;
             drawFont = new System.Drawing.Font("Arial", 9);
             drawBrush = new System.Drawing.SolidBrush(System.Drawing.Color.White);
+            // Last, so that a size change while it scales (Mono's fonts differ) finds the
+            // fields set.
+            InitializeComponent();
         }
 
         public void StartAnimation(bool bStart) {
@@ -152,9 +154,10 @@ namespace WindowsFormsSoundControlLibrary {
         // function
         //
         private void CreateGraphicsContent() {
-            if (this.grpThis ==null) {
-                this.grpThis = this.CreateGraphics();
-            }
+            // Made anew each time: under Mono a Graphics keeps the clip of the size it was made at.
+            if (this.grpThis != null)
+                this.grpThis.Dispose();
+            this.grpThis = this.CreateGraphics();
             clrStart = Color.Yellow;
             clrEnd = Color.Red;
             brBack = new SolidBrush(Color.Black);

@@ -27,7 +27,6 @@ namespace WindowsFormsSoundControlLibrary {
         private string title;
 
         public TimeInfo() {
-            InitializeComponent();
             selectionBegin = TimeSpan.Zero;
             selectionEnd = TimeSpan.Zero;
             clrBack = Color.Blue;
@@ -39,6 +38,9 @@ namespace WindowsFormsSoundControlLibrary {
             brFont = new SolidBrush(clrFont);
             brTimeBack = new SolidBrush(clrTimeBack);
             brTimeFont = new SolidBrush(clrTimeFont);
+            // Last, so that a size change while it scales (Mono's fonts differ) finds the
+            // fields set.
+            InitializeComponent();
         }
 
         //
@@ -138,9 +140,10 @@ namespace WindowsFormsSoundControlLibrary {
         // function
         //
         private void CreateGraphicsContent() {
-            if (this.grpThis == null) {
-                this.grpThis = this.CreateGraphics();
-            }
+            // Made anew each time: under Mono a Graphics keeps the clip of the size it was made at.
+            if (this.grpThis != null)
+                this.grpThis.Dispose();
+            this.grpThis = this.CreateGraphics();
             // The background and label brushes are recreated on every resize or paint from the
             // current colours. The time brushes are set only by their setters.
             brBack = new SolidBrush(clrBack);

@@ -130,8 +130,6 @@ namespace WindowsFormsSoundControlLibrary
 
         public WaveForm()
         {
-            InitializeComponent();
-
             penIndicator = new Pen(clrIndicator);
             penCenterLine = new Pen(clrCenterLine);
             penWave = new Pen(clrWave);
@@ -154,18 +152,22 @@ namespace WindowsFormsSoundControlLibrary
 
             bUpdateSpectrogram = false;
             bDrawAll = true;
+
+            // Last, so that a size change while it scales (Mono's fonts differ) finds the pens
+            // and brushes made.
+            InitializeComponent();
         }
 
         /// <summary>
-        /// Creates the window Graphics once, then reallocates the back buffer for the current size
-        /// on each call.
+        /// Creates the window Graphics, then reallocates the back buffer for the current size, on
+        /// each call.
         /// </summary>
         private void CreateGraphicsContent()
         {         
-            if (grpThis == null)
-            {
-                grpThis = this.CreateGraphics();
-            }
+            // Made anew each time: under Mono a Graphics keeps the clip of the size it was made at.
+            if (grpThis != null)
+                grpThis.Dispose();
+            grpThis = this.CreateGraphics();
 
             GetThisRect();
 
