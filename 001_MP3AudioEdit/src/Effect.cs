@@ -608,8 +608,8 @@ namespace MP3AudioEdit
                 pro.Show();
                 pro.Refresh();
 
-                ADSPExAPI.NoiseRemoval(dlg.dblNoiseGain,
-                    dlg.dblSensitivity,
+                ADSPExAPI.NoiseRemoval(dlg.dblSensitivity,
+                    dlg.dblNoiseGain,
                     dlg.dblFreqSmoothingHz,
                     dlg.dblAttckDecayTime,
                     dlg.bLeaveNoise);
@@ -643,8 +643,8 @@ namespace MP3AudioEdit
                 pro.Show();
                 pro.Refresh();
 
-                ADSPExAPI.NoiseRemoval(dlg.dblNoiseGain,
-                    dlg.dblSensitivity,
+                ADSPExAPI.NoiseRemoval(dlg.dblSensitivity,
+                    dlg.dblNoiseGain,
                     dlg.dblFreqSmoothingHz,
                     dlg.dblAttckDecayTime,
                     dlg.bLeaveNoise);
