@@ -178,7 +178,7 @@ namespace MP3AudioEdit
 
                 // The title is passed as a char array because the API takes characters rather than
                 // a managed string; the envelope is kept between -20 and 20 dB.
-                ADSPExAPI.Envelope(title.ToCharArray(0, title.Length),        // Title in Undo/Redo menus
+                ADSPExAPI.Envelope((title + "\0").ToCharArray(),        // Title in Undo/Redo menus
                                                -20.0,                         // Minimum value allowed on envelope
                                                20.0,                          // Maximum value allowed on envelope
                                                dlg.dblWhen,                   // Array of times in seconds from start of selection
@@ -504,7 +504,7 @@ namespace MP3AudioEdit
 
                 // The envelope range is -18 to 18 dB here; the point count comes from nStepNum, so
                 // both arrays need at least nStepNum entries.
-                ADSPExAPI.Equalization(title.ToCharArray(0, title.Length),			// Title in Undo/Redo menus
+                ADSPExAPI.Equalization((title + "\0").ToCharArray(),			// Title in Undo/Redo menus
                                                -18.0, // Minimum value allowed on envelope
                                                18.0,                    // Maximum value allowed on envelope
                                                dlg.dblWhen,// Array of times in seconds from start of selection
@@ -842,7 +842,7 @@ namespace MP3AudioEdit
 
                 // If the insert fails, the wait form is hidden and the guard cleared before
                 // returning, so the waveform is left as it was.
-                if (!ADSPExAPI.InsertFile(strInsertFile.ToCharArray(0, strInsertFile.Length)))
+                if (!ADSPExAPI.InsertFile((strInsertFile + "\0").ToCharArray()))
                 {
                     WaitWnd.Hide();
                     bIsProgress = false;
@@ -875,7 +875,7 @@ namespace MP3AudioEdit
 
                 // The chosen file is only opened here; mixing happens after the PasteMix dialog is
                 // confirmed, and cancelling it leaves the audio unchanged.
-                if (!ADSPExAPI.OpenInsertFile(strInsertFile.ToCharArray(0, strInsertFile.Length)))
+                if (!ADSPExAPI.OpenInsertFile((strInsertFile + "\0").ToCharArray()))
                 {
                     WaitWnd.Hide();
                     bIsProgress = false;
@@ -931,7 +931,7 @@ namespace MP3AudioEdit
                 return;
             }
 
-            if (!ADSPExAPI.OpenInsertFile(strInsertFile.ToCharArray(0, strInsertFile.Length)))
+            if (!ADSPExAPI.OpenInsertFile((strInsertFile + "\0").ToCharArray()))
             {
                 bIsProgress = false;
                 return;

@@ -464,12 +464,12 @@ namespace MP3AudioEdit
 
                 if (PlayEngine.Instance.CurrentFile != "Untitled")
                 {
-                    ADSPExAPI.InsertFile(ofile.ToCharArray(0, ofile.Length));
+                    ADSPExAPI.InsertFile((ofile + "\0").ToCharArray());
                     PlayEngine.Instance.GenerateWaveformData();
                 }
                 else
                 {
-                    ADSPExAPI.OpenAudioFile(ofile.ToCharArray());
+                    ADSPExAPI.OpenAudioFile((ofile + "\0").ToCharArray());
                     PlayEngine.Instance.GenerateWaveformData();
 
                     // The name is reset so the new document still counts as unsaved and a later

@@ -445,7 +445,7 @@ namespace MP3AudioEdit
                 return false;
             }
             
-            if (!ADSPExAPI.OpenAudioFile(path.ToCharArray()))
+            if (!ADSPExAPI.OpenAudioFile((path + "\0").ToCharArray()))
                 return false;
             
             bOpenFile = true;
@@ -487,7 +487,7 @@ namespace MP3AudioEdit
                 waitform.Show();
                 waitform.Refresh();
 
-                if (ADSPExAPI.Save(path.ToCharArray()))
+                if (ADSPExAPI.Save((path + "\0").ToCharArray()))
                 {
                     waitform.Hide();
                     Saved = true;
@@ -520,7 +520,7 @@ namespace MP3AudioEdit
                 waitform.Show();
                 waitform.Refresh();
 
-                if (ADSPExAPI.SaveSelected(path.ToCharArray()))
+                if (ADSPExAPI.SaveSelected((path + "\0").ToCharArray()))
                 {
                     waitform.Hide();
                     MessageBox.Show("Successfully saved!");
