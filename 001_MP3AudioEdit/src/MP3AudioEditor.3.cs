@@ -116,11 +116,12 @@ namespace MP3AudioEdit
         /// <summary>
         /// One handler for all shortcuts. Every block is checked in turn, so a press that matches
         /// several blocks runs each of them unless one returns first; Ctrl+Shift+B also satisfies
-        /// the Ctrl+B test and sets a bookmark before the list opens.
+        /// the Ctrl+B test and sets a bookmark before the list opens. Keys are compared by KeyCode:
+        /// Mono's KeyValue also holds the modifier bits.
         /// </summary>
         private void ShortCutKey(object sender, System.Windows.Forms.KeyEventArgs e)
         {
-            if (e.Control && e.KeyValue == 'N')
+            if (e.Control && (int)e.KeyCode == 'N')
             {
                 if (!buttonNewFile.Enabled)
                     return;
@@ -131,7 +132,7 @@ namespace MP3AudioEdit
                 NewFile(); 
             }
 
-            if (e.Control && (e.KeyValue == 'O'))
+            if (e.Control && ((int)e.KeyCode == 'O'))
             {
                 if (!buttonOpen.Enabled)
                     return;
@@ -142,7 +143,7 @@ namespace MP3AudioEdit
                 OpenFile(); 
            }
 
-            if (e.Control && e.KeyValue == 'S')
+            if (e.Control && (int)e.KeyCode == 'S')
             {
                 if (!buttonSave.Enabled)
                     return;
@@ -179,7 +180,7 @@ namespace MP3AudioEdit
 
             // Copy and cut report whether the clipboard now holds audio, and the paste button
             // follows that result.
-            if (e.Control && e.KeyValue == 'C')
+            if (e.Control && (int)e.KeyCode == 'C')
             {
                 if (!buttonCopy.Enabled)
                     return;
@@ -200,7 +201,7 @@ namespace MP3AudioEdit
 
             }
 
-            if (e.Control && e.KeyValue == 'V')
+            if (e.Control && (int)e.KeyCode == 'V')
             {
                 if (!buttonPaste.Enabled)
                     return;
@@ -217,7 +218,7 @@ namespace MP3AudioEdit
                 CheckUndoRedo();
             }
 
-            if (e.Control && e.KeyValue == 'X')
+            if (e.Control && (int)e.KeyCode == 'X')
             {
                 if (!buttonCut.Enabled)
                     return;
@@ -238,7 +239,7 @@ namespace MP3AudioEdit
 
             }
 
-            if (e.Control && e.KeyValue == 'A')
+            if (e.Control && (int)e.KeyCode == 'A')
             {
                 if (!buttonSelect.Enabled)
                     return;
@@ -255,7 +256,7 @@ namespace MP3AudioEdit
             }
 
             // 46 is the Delete key code, tested without a modifier.
-            if (e.KeyValue == 46)
+            if ((int)e.KeyCode == 46)
             {
                 if (!buttonDelete.Enabled)
                     return;
@@ -272,7 +273,7 @@ namespace MP3AudioEdit
 
             }
 
-            if (e.Control && e.KeyValue == 'T')
+            if (e.Control && (int)e.KeyCode == 'T')
             {
                 if (!buttonCrop.Enabled)
                     return;
@@ -289,7 +290,7 @@ namespace MP3AudioEdit
 
             }
 
-            if (e.Control && e.KeyValue == 'Z')
+            if (e.Control && (int)e.KeyCode == 'Z')
             {
                 if (!buttonUndo.Enabled)
                     return;
@@ -303,7 +304,7 @@ namespace MP3AudioEdit
  
             }
 
-            if (e.Control && e.KeyValue == 'M')
+            if (e.Control && (int)e.KeyCode == 'M')
             {
                 if (!buttonTrimStart.Enabled)
                     return;
@@ -322,7 +323,7 @@ namespace MP3AudioEdit
 
             }
 
-            if (e.Control && e.KeyValue == 'E')
+            if (e.Control && (int)e.KeyCode == 'E')
             {
                 if (!buttonTrimEnd.Enabled)
                     return;
@@ -339,19 +340,19 @@ namespace MP3AudioEdit
                 CheckUndoRedo();
             }
 
-            if (e.Control && e.KeyValue == 'B')
+            if (e.Control && (int)e.KeyCode == 'B')
             {
                 PlayEngine.Instance.SetBookmark();
             }
 
             // Runs after the Ctrl+B block above, which fires for the same keys.
-            if (e.Control && e.Shift && e.KeyValue == 'B')
+            if (e.Control && e.Shift && (int)e.KeyCode == 'B')
             {
                 BookmarkList bookmarkList = new BookmarkList();
                 bookmarkList.ShowDialog();
             }
 
-            if (e.Control && e.KeyValue == 'R')
+            if (e.Control && (int)e.KeyCode == 'R')
             {
                 if (ADSPExAPI.ChannelBytes2Seconds(ADSPExAPI.ChannelGetLength()) <
                     PlayEngine.Instance.dblFramePeriod)
@@ -362,7 +363,7 @@ namespace MP3AudioEdit
 
             }
 
-            if (e.Control && e.Shift && e.KeyValue == 'R')
+            if (e.Control && e.Shift && (int)e.KeyCode == 'R')
             {
                 if (ADSPExAPI.ChannelBytes2Seconds(ADSPExAPI.ChannelGetLength()) <
                     PlayEngine.Instance.dblFramePeriod)
@@ -374,10 +375,10 @@ namespace MP3AudioEdit
             }
 
             // Ctrl+Shift+H selects from the cursor back to the start; the lowercase test covers
-            // either key value the event may carry.
+            // either key code the event may carry.
             if (e.Control && e.Shift)
             {
-                if (e.KeyValue == 'H' || e.KeyValue == 'h')
+                if ((int)e.KeyCode == 'H' || (int)e.KeyCode == 'h')
                 {
                     if (!buttonSelect.Enabled)
                         return;
@@ -395,7 +396,7 @@ namespace MP3AudioEdit
             }
 
             // 35 is the End key code; Shift+End selects to the end.
-            if (e.Shift && e.KeyValue == 35)
+            if (e.Shift && (int)e.KeyCode == 35)
             {
                 if (!buttonSelect.Enabled)
                     return;
@@ -515,7 +516,6 @@ namespace MP3AudioEdit
                 return;
            
 
-		    Effect.bIsProgress = true; 
 
             if (PlayEngine.Instance.IsPlaying)
                 PlayEngine.Instance.Stop(); 
