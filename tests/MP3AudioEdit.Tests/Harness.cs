@@ -33,18 +33,24 @@ namespace MP3AudioEdit.Tests
                 File.Delete(Path.GetTempPath() + f);
             var ready = new ManualResetEventSlim();
             Control c = null;
+            Exception failed = null;
             var t = new Thread(() =>
             {
-                c = new Control();
-                c.CreateControl();
-                IntPtr h = c.Handle;
+                try
+                {
+                    c = new Control();
+                    c.CreateControl();
+                    IntPtr h = c.Handle;
+                }
+                catch (Exception e) { failed = e; }
                 ready.Set();
-                Application.Run();
+                if (failed == null) Application.Run();
             });
             t.SetApartmentState(ApartmentState.STA);
             t.IsBackground = true;
             t.Start();
-            ready.Wait();
+            if (!ready.Wait(TimeSpan.FromSeconds(60))) throw new TimeoutException("the UI thread did not start");
+            if (failed != null) throw new InvalidOperationException("the UI thread did not start", failed);
             marshal = c;
             // The UI thread must not touch App's statics while this constructor runs.
             object[] start = Run(() =>
@@ -75,8 +81,26 @@ namespace MP3AudioEdit.Tests
             {
                 try { result = f(); } catch (Exception e) { error = e; }
             }));
-            if (!ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(60)))
-                throw new TimeoutException("the UI thread did not answer (an unanswered dialog?)");
+            if (!ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(30)))
+            {
+                // A window nobody answers: close it, so that the next tests find the editor free.
+                string open = "";
+                marshal.BeginInvoke(new Action(() =>
+                {
+                    foreach (Form x in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                    {
+                        open += x.GetType().Name + " ";
+                        x.Close();
+                    }
+                }));
+                ar.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(10));
+                throw new TimeoutException("left open: " + open);
+            }
+            if (answerError != null)
+            {
+                error = answerError;
+                answerError = null;
+            }
             if (error is TargetInvocationException && error.InnerException != null) error = error.InnerException;
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
             return result;
@@ -147,6 +171,7 @@ namespace MP3AudioEdit.Tests
         // Answers wait in line: only the first is looked for, so they go to the windows in order.
         static readonly List<KeyValuePair<Func<Form, bool>, Action<Form>>> answers = new List<KeyValuePair<Func<Form, bool>, Action<Form>>>();
         static System.Windows.Forms.Timer answerTimer;
+        static Exception answerError;
 
         static void When(Func<Form, bool> match, Action<Form> act)
         {
@@ -164,7 +189,11 @@ namespace MP3AudioEdit.Tests
                     answers.RemoveAt(0);
                     // Later, from the message loop: Mono does not tick a timer again while its
                     // Tick runs, and the answer may open a window that needs answering too.
-                    f.BeginInvoke(new Action(() => a.Value(f)));
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        try { a.Value(f); }
+                        catch (Exception ex) { answerError = ex; f.Close(); }
+                    }));
                 };
                 answerTimer.Start();
             });

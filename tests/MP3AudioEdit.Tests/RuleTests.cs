@@ -177,6 +177,21 @@ namespace MP3AudioEdit.Tests
             Assert.Equal(names.Skip(1), LogInfo.ReadAllLogs());
         }
 
+        [Fact]
+        public void EditTags_AnUntitledRecordingGetsAMessage()
+        {
+            Open();
+            Answer<NewSample>();
+            Click("buttonNewFile");
+            Answer<Recording>(d => { Find<Button>(d, "buttonRecord").PerformClick(); System.Threading.Thread.Sleep(200); });
+            Click("buttonNewRecord");
+            int n = Messages.Count;
+            AnswerMessage();
+            Answer<EditID3Tags>(d => Assert.False(Find<Button>(d, "buttonSave").Enabled), "buttonCancel");
+            Click("buttonEditID3Tags");
+            Assert.StartsWith("Cannot read the tags of Untitled", Messages.Skip(n).Single());
+        }
+
         [Theory]
         [InlineData("buttonAmplify1", "Amplify")]
         [InlineData("InsertSilenceMenu_Current", "Silence")]
