@@ -39,6 +39,9 @@ void doc_splice(long a, long b, const short *buf, long n);
 /* Replaces the whole document by *a (taking its buffer), e.g. after a rate change. */
 void doc_replace(audio_t *a);
 
+/* A sample value rounded and held to the 16-bit range. */
+short clip16(double v);
+
 /* 16-bit PCM WAV files. Both return 1 on success. */
 int wav_write(const char *path, const short *pcm, long frames, int rate, int channels);
 int wav_read(const char *path, audio_t *out);

@@ -46,7 +46,7 @@ static long to_frame(double s)
     return f < 0 ? 0 : f > g_doc.frames ? g_doc.frames : f;
 }
 
-static short clip16(double v) { return v > 32767 ? 32767 : v < -32768 ? -32768 : (short)lrint(v); }
+short clip16(double v) { return v > 32767 ? 32767 : v < -32768 ? -32768 : (short)lrint(v); }
 
 static void clamp_state(void)
 {

@@ -17,7 +17,6 @@ static long ja, jb;
 static char jin[256], jout[256], jrate[16], jch[16];
 
 static double clampd(double v, double lo, double hi) { return v < lo ? lo : v > hi ? hi : v; }
-static short sat(double v) { return v > 32767 ? 32767 : v < -32768 ? -32768 : (short)lrint(v); }
 
 /* A number as text for a tool's argv (a few live at once). */
 static const char *fmt(const char *f, double v)
@@ -139,7 +138,7 @@ static void mix(audio_t *r, double gx, double gy)
 {
     const short *x = g_doc.pcm + ja * g_doc.channels;
     fit(r);
-    for (long i = 0; i < r->frames * g_doc.channels; i++) r->pcm[i] = sat(gx * x[i] + gy * r->pcm[i]);
+    for (long i = 0; i < r->frames * g_doc.channels; i++) r->pcm[i] = clip16(gx * x[i] + gy * r->pcm[i]);
 }
 
 /* Each repeat delay seconds later, decay times the one before. */
@@ -157,7 +156,7 @@ API void Echo(float delay, float decay)
     out = malloc((n + 1) * 2);
     for (long i = 0; i < n; i++) {
         y[i] = g_doc.pcm[ja * ch + i] + (i >= d ? decay * y[i - d] : 0);
-        out[i] = sat(y[i]);
+        out[i] = clip16(y[i]);
     }
     doc_splice(ja, jb, out, jb - ja);
     free(y);
@@ -224,7 +223,7 @@ API void Phaser(float freq, float startPhase, float fb, int depth, int stages, i
                 m = t - g * old[j];
             }
             fbout = clampd(m, -32768, 32767);
-            out[i * ch + c] = sat((m * drywet + in * (255 - drywet)) / 255);
+            out[i * ch + c] = clip16((m * drywet + in * (255 - drywet)) / 255);
         }
         progress_set(100.0 * (c + 1) / ch);
     }
