@@ -14,6 +14,9 @@ namespace MP3AudioEdit.Tests
     {
         static void Set(Form d, string input, decimal value) { Find<NumericUpDown>(d, input).Value = value; }
 
+        /// <summary>Peak of a 44.1 kHz channel between two times in seconds.</summary>
+        static double PeakIn(double[] s, double from, double to) { return Wav.Peak(s, (int)(from * 44100), (int)(to * 44100)); }
+
         static bool Enabled(string control) { return Run(() => C<Control>(control).Enabled); }
 
         [Fact]
@@ -207,14 +210,13 @@ namespace MP3AudioEdit.Tests
                 Answer<RepeatLoop>(d => Set(d, "numericUpDownRepeatNumber", 2));
             Click(button);
             double[] s = Wav.Document()[0];
-            Func<double, double, double> peak = (a, b) => Wav.Peak(s, (int)(a * 44100), (int)(b * 44100));
             switch (button)
             {
                 case "buttonCut1":
                     Assert.Equal(1.5, Length, 2);
                     Assert.True(File.Exists(@"C:\ct.wav"));
                     Assert.True(Enabled("buttonPaste1") && Enabled("buttonPasteMix"));
-                    Assert.Equal(0, peak(0, 1.5));
+                    Assert.Equal(0, PeakIn(s, 0, 1.5));
                     break;
                 case "buttonCopy1":
                     Assert.Equal(2, Length, 2);
@@ -222,8 +224,8 @@ namespace MP3AudioEdit.Tests
                     break;
                 case "buttonPaste1":
                     Assert.Equal(2.5, Length, 2);
-                    Assert.Equal(0.5, peak(0.3, 0.5), 2);
-                    Assert.Equal(0, peak(0.55, 0.7));
+                    Assert.Equal(0.5, PeakIn(s, 0.3, 0.5), 2);
+                    Assert.Equal(0, PeakIn(s, 0.55, 0.7));
                     break;
                 case "buttonDelete1":
                     Assert.Equal(1.5, Length, 2);
@@ -231,17 +233,17 @@ namespace MP3AudioEdit.Tests
                 case "buttonCrop1":
                 case "buttonCopytoNew":
                     Assert.Equal(0.5, Length, 2);
-                    Assert.Equal(0.5, peak(0, 0.2), 2);
+                    Assert.Equal(0.5, PeakIn(s, 0, 0.2), 2);
                     break;
                 case "buttonPasteMix":
                     Assert.Equal(2, Length, 2);
-                    Assert.Equal(0.5, peak(0.26, 0.49), 1);
-                    Assert.Equal(0.5, peak(0, 0.24), 2);
+                    Assert.Equal(0.5, PeakIn(s, 0.26, 0.49), 1);
+                    Assert.Equal(0.5, PeakIn(s, 0, 0.24), 2);
                     break;
                 case "buttonRepeat1":
                     Assert.Equal(3, Length, 2);
-                    Assert.Equal(0.5, peak(0.5, 0.7), 2);
-                    Assert.Equal(0.5, peak(1.0, 1.2), 2);
+                    Assert.Equal(0.5, PeakIn(s, 0.5, 0.7), 2);
+                    Assert.Equal(0.5, PeakIn(s, 1.0, 1.2), 2);
                     break;
             }
         }
@@ -287,19 +289,18 @@ namespace MP3AudioEdit.Tests
                 });
             if (control.StartsWith("button")) Click(control); else Menu(control);
             double[] s = Wav.Document()[0];
-            Func<double, double, double> peak = (a, b) => Wav.Peak(s, (int)(a * 44100), (int)(b * 44100));
             switch (control)
             {
-                case "InsertSilenceMenu_Begin": Assert.Equal(2.5, Length, 2); Assert.Equal(0, peak(0, 0.49)); break;
-                case "InsertSilenceMenu_Current": Assert.Equal(2.5, Length, 2); Assert.Equal(0, peak(1.01, 1.49)); Assert.True(peak(0.5, 0.99) > 0.4); break;
-                case "InsertSilenceMenu_End": Assert.Equal(2.5, Length, 2); Assert.Equal(0, peak(2.01, 2.5)); break;
-                case "buttonSilenceSel": Assert.Equal(2, Length, 2); Assert.Equal(0, peak(0.51, 0.99)); Assert.True(peak(1.01, 1.5) > 0.4); break;
+                case "InsertSilenceMenu_Begin": Assert.Equal(2.5, Length, 2); Assert.Equal(0, PeakIn(s, 0, 0.49)); break;
+                case "InsertSilenceMenu_Current": Assert.Equal(2.5, Length, 2); Assert.Equal(0, PeakIn(s, 1.01, 1.49)); Assert.True(PeakIn(s, 0.5, 0.99) > 0.4); break;
+                case "InsertSilenceMenu_End": Assert.Equal(2.5, Length, 2); Assert.Equal(0, PeakIn(s, 2.01, 2.5)); break;
+                case "buttonSilenceSel": Assert.Equal(2, Length, 2); Assert.Equal(0, PeakIn(s, 0.51, 0.99)); Assert.True(PeakIn(s, 1.01, 1.5) > 0.4); break;
                 case "buttonTrimStart": Assert.Equal(1.0, Length, 2); break;
-                case "buttonTrimEnd": Assert.Equal(1.0, Length, 2); Assert.True(peak(0.9, 1.0) > 0.4); break;
-                case "buttonFadeOutTrim": Assert.Equal(1.0, Length, 2); Assert.True(peak(0.95, 1.0) < 0.1); Assert.True(peak(0.5, 0.55) > 0.4); break;
+                case "buttonTrimEnd": Assert.Equal(1.0, Length, 2); Assert.True(PeakIn(s, 0.9, 1.0) > 0.4); break;
+                case "buttonFadeOutTrim": Assert.Equal(1.0, Length, 2); Assert.True(PeakIn(s, 0.95, 1.0) < 0.1); Assert.True(PeakIn(s, 0.5, 0.55) > 0.4); break;
                 case "buttonNewRecord":
                     Assert.InRange(Length, 2.25, 2.8);
-                    Assert.Equal(0, peak(1.01, 1.2));
+                    Assert.Equal(0, PeakIn(s, 1.01, 1.2));
                     Assert.False(File.Exists(@"C:\record.wav"));
                     break;
             }
