@@ -299,9 +299,8 @@ namespace MP3AudioEdit
             if (PlayEngine.Instance.IsPlaying)
                 PlayEngine.Instance.Stop();
 
-            // Crop here does not call CheckUndoRedo, so the undo and redo buttons keep their
-            // previous state after this action.
             Effect.Crop();
+            CheckUndoRedo();
         }
 
         private void buttonInsertFile_Click(object sender, EventArgs e)
@@ -893,9 +892,10 @@ namespace MP3AudioEdit
 
             if (PlayEngine.Instance.CanPlay)
             {
-                PlayEngine.Instance.Play();
-                // The flag is set after Play so CheckPlayOption draws the normal play state.
+                // The flag is set before Play, whose CanStop change runs CheckPlayOption, so both
+                // runs draw the normal play state.
                 bRepeatPlay = false;
+                PlayEngine.Instance.Play();
                 CheckPlayOption();
             }
         }
@@ -911,10 +911,10 @@ namespace MP3AudioEdit
 
             if (PlayEngine.Instance.CanPlay)
             {
-                PlayEngine.Instance.RepeatPlay();
                 // The flag must be set before CheckPlayOption, which reads it to choose the repeat
-                // images.
+                // images, and RepeatPlay's CanStop change runs it too.
                 bRepeatPlay = true;
+                PlayEngine.Instance.RepeatPlay();
                 CheckPlayOption();
             }
         }

@@ -603,6 +603,7 @@ namespace MP3AudioEdit
                 return;
 
             Effect.ApplyMute(); 
+            CheckUndoRedo();
         }
 
         private void buttonWaveMode_Click(object sender, EventArgs e)

@@ -299,9 +299,9 @@ namespace MP3AudioEdit
             {   
                 UpdateTitle();
             }
-            // When playback stops, the play buttons are brought back in line with the stopped
-            // state.
-            if (e.PropertyName == "Stop")
+            // When playback stops, and when it starts again (CanStop is the last change of Play,
+            // as when the repeat loop restarts), the play buttons follow the engine.
+            if (e.PropertyName == "Stop" || e.PropertyName == "CanStop")
             {
                 CheckPlayOption();
             }
@@ -638,6 +638,7 @@ namespace MP3AudioEdit
 			}
 
             Effect.CrossFade();
+            CheckUndoRedo();
 		}
 
 		private void buttonFadeIn1_Click(object sender, EventArgs e)

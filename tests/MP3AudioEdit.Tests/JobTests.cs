@@ -124,14 +124,31 @@ namespace MP3AudioEdit.Tests
             Tick();
             Assert.False(Run(() => PlayEngine.Instance.IsPlaying));
             Assert.True(Enabled("buttonPlay") && Enabled("buttonRepeatPlay"));
+        }
 
-            Run(() => PlayEngine.Instance.ChannelPosition = 1.9);
+        [Fact]
+        public void RepeatPlay_LoopsTheSelectionUntilStopped()
+        {
+            Open();
+            Select(0.5, 1.0);
+            // The transport as the Repeat button leaves it, and again after the loop restarts.
+            Action repeating = () =>
+            {
+                Assert.True(Enabled("buttonStopPlayback") && Enabled("buttonPause") && Enabled("buttonRepeatPlay"));
+                Assert.False(Enabled("buttonPlay"));
+            };
             Click("buttonRepeatPlay");
-            Thread.Sleep(200);
+            repeating();
+            Thread.Sleep(600);
             Tick();
             Assert.True(Run(() => PlayEngine.Instance.IsPlaying));
-            Assert.InRange(Run(() => PlayEngine.Instance.ChannelPosition), 0, 0.1);
+            Assert.Equal(0.5, Run(() => PlayEngine.Instance.ChannelPosition), 2);
+            repeating();
+            Thread.Sleep(100);
+            Tick();
             Click("buttonStopPlayback");
+            Assert.False(Run(() => PlayEngine.Instance.IsPlaying));
+            Assert.Equal(0.5, Run(() => PlayEngine.Instance.ChannelPosition), 3);
         }
 
         public static IEnumerable<object[]> Selections()
@@ -263,6 +280,23 @@ namespace MP3AudioEdit.Tests
             Assert.Equal(-Wav.Tones(100, 0), Wav.Document()[0][100], 3);
             Key(Keys.Control | Keys.Z);
             Assert.Equal(Wav.Tones(100, 0), Wav.Document()[0][100], 3);
+        }
+
+        [Theory]
+        [InlineData("buttonFade1")]
+        [InlineData("buttonSilenceSel")]
+        [InlineData("buttonCopytoNew")]
+        public void Undo_IsOfferedAfterFadeSilenceAndCopyToNew(string button)
+        {
+            Open();
+            Select(0.5, 1.0);
+            if (button == "buttonFade1")
+                Answer<CrossFade>(d => { Set(d, "numericUpDownInitAmp", 100); Set(d, "numericUpDownFinalAmp", 0); });
+            Click(button);
+            Assert.True(Enabled("buttonUndo") && Enabled("buttonUndo1"));
+            Key(Keys.Control | Keys.Z);
+            Assert.Equal(2, Length, 2);
+            Assert.Equal(Wav.Tones(33075, 0), Wav.Document()[0][33075], 3);
         }
 
         public static IEnumerable<object[]> InsertsAndTrims()

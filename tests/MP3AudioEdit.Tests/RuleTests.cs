@@ -169,9 +169,9 @@ namespace MP3AudioEdit.Tests
         public void RecentList_KeepsTenAndNoRepeatedLastEntry()
         {
             LogInfo.DeleteAllLogs();
-            string path = Open();
+            string first = Open(), path = Open();
             Run(() => Editor.OpenFile(path));
-            Assert.Equal(new[] { path }, LogInfo.ReadAllLogs());
+            Assert.Equal(new[] { first, path }, LogInfo.ReadAllLogs());
             string[] names = Enumerable.Range(1, 11).Select(i => "f" + i + ".wav").ToArray();
             foreach (string name in names) LogInfo.AppendLogs(name);
             Assert.Equal(names.Skip(1), LogInfo.ReadAllLogs());
