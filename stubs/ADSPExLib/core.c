@@ -295,7 +295,7 @@ static int conform(audio_t *a, int rate, int ch)
         tmp_path(t1, sizeof t1, ".wav");
         tmp_path(t2, sizeof t2, ".wav");
         snprintf(r, sizeof r, "%d", rate);
-        char *sox[] = {"sox", t1, "-r", r, t2, NULL};
+        char *sox[] = {"sox", "-q", "-V1", "-D", t1, "-b", "16", "-r", r, t2, NULL};
         ok = wav_write(t1, a->pcm, a->frames, a->rate, a->channels) && run_argv(sox) && wav_read(t2, &b);
         unlink(t1);
         unlink(t2);
@@ -313,6 +313,20 @@ static int conform(audio_t *a, int rate, int ch)
         a->channels = ch;
     }
     return 1;
+}
+
+/* The whole document to rate Hz. */
+API BOOL ResampleEx(int rate)
+{
+    audio_t r = audio_copy(&g_doc, 0, g_doc.frames);
+    int ok;
+    undo_push();
+    progress_set(1);
+    ok = conform(&r, rate, r.channels) && r.rate == rate;
+    if (ok) doc_replace(&r);
+    else audio_free(&r);
+    progress_done();
+    return ok;
 }
 
 API int GetHandle(void) { return 1; }

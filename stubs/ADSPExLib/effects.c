@@ -329,27 +329,6 @@ API void NoiseRemoval(double sensitivity, double noiseGain, double smoothingHz, 
     ffmpeg_edit(af);
 }
 
-/* The whole document to rate Hz (sox). */
-API BOOL ResampleEx(int rate)
-{
-    char rs[16];
-    const char *argv[] = {"sox", "-q", "-V1", "-D", jin, "-b", "16", "-r", rs, jout, NULL};
-    audio_t r;
-    int ok;
-    undo_push();
-    progress_set(1);
-    snprintf(rs, sizeof rs, "%d", rate);
-    tmp_path(jin, sizeof jin, ".wav");
-    tmp_path(jout, sizeof jout, ".wav");
-    ok = wav_write(jin, g_doc.pcm, g_doc.frames, g_doc.rate, g_doc.channels) && run_argv((char *const *)argv)
-        && wav_read(jout, &r) && r.rate == rate;
-    unlink(jin);
-    unlink(jout);
-    if (ok) doc_replace(&r);
-    progress_done();
-    return ok;
-}
-
 /* The video's sound track into audio, its format by audio's extension; the document stays. */
 API BOOL ConvertVideoToAudio(char *video, char *audio)
 {
