@@ -104,7 +104,7 @@ namespace MP3AudioEdit
         public static extern void Vibrator(float flDepth, float flFreq, float flPhase); [DllImport("ADSPExLib.dll", CallingConvention=CallingConvention.Cdecl)]
         public static extern bool Copy();
         [DllImport("ADSPExLib.dll", CallingConvention=CallingConvention.Cdecl)]
-        public static extern bool GetCopyCutName(out char[] chFile);
+        public static extern bool GetCopyCutName([Out] char[] chFile);
         [DllImport("ADSPExLib.dll", CallingConvention=CallingConvention.Cdecl)]
         public static extern bool Cut();
         [DllImport("ADSPExLib.dll", CallingConvention=CallingConvention.Cdecl)]
@@ -231,7 +231,7 @@ namespace MP3AudioEdit
         /// exceed the StringBuilder capacity.
         /// </summary>
         [DllImport("kernel32.dll", EntryPoint="GetVolumeInformationA")]
-        public static extern int GetVolumeInformation(string lpRootPathName, StringBuilder lpVolumeNameBuffer, int nVolumeNameSize, int lpVolumeSerialNumber, int lpMaximumComponentLength, int lpFileSystemFlags, string lpFileSystemNameBuffer, int nFileSystemNameSize);
+        public static extern int GetVolumeInformation(string lpRootPathName, StringBuilder lpVolumeNameBuffer, int nVolumeNameSize, out int lpVolumeSerialNumber, out int lpMaximumComponentLength, out int lpFileSystemFlags, StringBuilder lpFileSystemNameBuffer, int nFileSystemNameSize);
         /// <summary>
         /// Also bound to the ANSI entry point; the returned int is the Win32 drive type code for
         /// the given root path.

@@ -123,14 +123,13 @@ namespace MP3AudioEdit
 		{
 			dblThresholdDB = trackBarThreshod.Value;
 			dblNoiseFloorDB = trackBarNoiseFloor.Value;
-			// Slider steps are halves, so a value of 3 gives 1.5 and the range 1..18 gives
-			// 0.5..9.0.
-			dblRatio = (double)trackBarRatio.Value/2.0;
+			// Slider steps are halves above 1:1, as the label shows, so a value of 3 gives 2.5 and
+			// the range 1..18 gives 1.5..10.0.
+			dblRatio = (double)trackBarRatio.Value/2.0 + 1.0;
 			// Tenths of a second, so the range 1..50 gives 0.1..5.0.
 			dblAttackTime = (double)trackBarAttackTime.Value/10.0;
-			// Stored as the raw slider value of 1..30, unlike the attack time, which is divided by
-			// ten.
-			dblDecayTime = (double)trackBarDecayTime.Value;
+			// Tenths of a second like the attack time, so the range 1..30 gives 0.1..3.0.
+			dblDecayTime = (double)trackBarDecayTime.Value/10.0;
 			fNormalize = checkBoxNormalize.Checked;
 			fUsePeak = checkBoxCompressbasedonpeaks.Checked;
 
@@ -308,7 +307,7 @@ namespace MP3AudioEdit
 			this.labelThreshold.Name = "labelThreshold";
 			this.labelThreshold.Size = new System.Drawing.Size(38, 13);
 			this.labelThreshold.TabIndex = 10;
-			this.labelThreshold.Text = "-60 dB";
+			this.labelThreshold.Text = "-1 dB";
 			// 
 			// labelNoiseFloor
 			// 
@@ -317,7 +316,7 @@ namespace MP3AudioEdit
 			this.labelNoiseFloor.Name = "labelNoiseFloor";
 			this.labelNoiseFloor.Size = new System.Drawing.Size(38, 13);
 			this.labelNoiseFloor.TabIndex = 11;
-			this.labelNoiseFloor.Text = "-80 dB";
+			this.labelNoiseFloor.Text = "-20 dB";
 			// 
 			// labelRatio
 			// 

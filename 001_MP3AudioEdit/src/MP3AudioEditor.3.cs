@@ -56,7 +56,7 @@ namespace MP3AudioEdit
 
         /// <summary>
         /// Saves in place only when the undo count shows unsaved edits; with no edits the call is a
-        /// no-op.
+        /// no-op. An untitled document has no path yet, so it goes through Save As, as with Ctrl+S.
         /// </summary>
         private void toolStripMenuItemSaveFile_Click(object sender, EventArgs e)
         {
@@ -72,7 +72,9 @@ namespace MP3AudioEdit
 
 		    Effect.bIsProgress = true; 
            
-            if (ADSPExAPI.GetRealUndoNum() > 0)
+            if (PlayEngine.Instance.CurrentFile == "Untitled")
+                SaveFile();
+            else if (ADSPExAPI.GetRealUndoNum() > 0)
             {
                 PlayEngine.Instance.SaveFile(PlayEngine.Instance.strPreOpenedFile);
                 UpdateTitle();

@@ -492,6 +492,8 @@ namespace MP3AudioEdit
                     waitform.Hide();
                     Saved = true;
                 }
+                else
+                    Saved = false;
 
                 waitform.Hide();
             }

@@ -48,7 +48,8 @@ namespace MP3AudioEdit
                 try
                 {
                     i = (int)ADSPExAPI.GetProgress();
-                    SetProgress(i);                    
+                    // The bar belongs to the UI thread, so the value is handed to it there.
+                    BeginInvoke(new Action<double>(SetProgress), (double)i);
                 }
                 catch (Exception) 
                 {

@@ -280,7 +280,7 @@ API void Equalization(char *name, double dbMin, double dbMax, double *when, doub
 /* sox's compand: above thrDB ratio:1, 1:1 below. Its points stay M under 0 dB (room for
    ratios under 1), given back by its gain, or by the normalization that follows, in which case the
    make-up gain G is taken off again under floorDB (1:1 there). Its level follows the peaks; without
-   usePeak the levels are read as RMS (a sine's, 3 dB under its peak). decay: tenths of a second. */
+   usePeak the levels are read as RMS (a sine's, 3 dB under its peak). attack and decay: seconds. */
 static double comp_thr, comp_ratio, comp_off;
 static double comp_curve(double v)
 {
@@ -309,7 +309,7 @@ API void Compressor(double thrDB, double floorDB, double ratio, double attack, d
             k += sprintf(pts + k, ",%g,%g", x[i], (i ? comp_curve(x[i]) : x[i] - G) - M);
             prev = x[i];
         }
-    snprintf(ad, sizeof ad, "%g,%g", attack, decay / 10);
+    snprintf(ad, sizeof ad, "%g,%g", attack, decay);
     sox_edit(1, "compand", ad, pts, fmt("%g", normalize ? 0 : M), "-90", normalize ? "gain" : NULL, "-n", NULL);
 }
 

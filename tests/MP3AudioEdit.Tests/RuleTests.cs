@@ -42,6 +42,35 @@ namespace MP3AudioEdit.Tests
         }
 
         [Fact]
+        public void Save_AFailedWriteKeepsTheStar()
+        {
+            string path = Open();
+            Click("buttonInvert");
+            Key(Keys.Control | Keys.S);
+            Click("buttonInvert");
+            File.Delete(path);
+            Directory.CreateDirectory(path);
+            Key(Keys.Control | Keys.S);
+            Assert.StartsWith("Free Audio Editor - *" + path, Run(() => Editor.Text));
+        }
+
+        [Fact]
+        public void Compressor_HandsOnTheValuesItsLabelsShow()
+        {
+            Open();
+            double[] shown = null;
+            Compressor dialog = null;
+            Answer<Compressor>(d =>
+            {
+                dialog = d;
+                shown = new[] { "labelThreshold", "labelNoiseFloor", "labelRatio", "labelAttackTime", "labelDecayTime" }
+                    .Select(n => double.Parse(Find<Label>(d, n).Text.Split(' ', ':')[0], System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+            });
+            Click("buttonCompressor");
+            Assert.Equal(shown, new[] { dialog.dblThresholdDB, dialog.dblNoiseFloorDB, dialog.dblRatio, dialog.dblAttackTime, dialog.dblDecayTime });
+        }
+
+        [Fact]
         public void EmptyDocument_HandlersRefuseLessThanOneFrame()
         {
             Open();
