@@ -147,6 +147,8 @@ namespace WindowsFormsSoundControlLibrary
             // Height and width are passed in swapped order, so for a non-square control one side
             // of the limit is smaller than the control.
             currentContext.MaximumBuffer = new Size(rtClient.Height + 1, rtClient.Width + 1);
+            if (bgrpClient != null)
+                bgrpClient.Dispose();
             bgrpClient = currentContext.Allocate(grpClient, rtClient);
         }
 
@@ -160,11 +162,20 @@ namespace WindowsFormsSoundControlLibrary
             rtClient.Height = Size.Height;
             rtClient.Width = Size.Width;
 
+            Size szOld = rtEnvelope.Size;
             rtEnvelope = rtClient;
             // Leaves a 20-pixel strip below for the time labels and 25 pixels on the right for the
             // dB labels.
             rtEnvelope.Height = rtEnvelope.Height - 20;
             rtEnvelope.Width = rtEnvelope.Width - 25;
+
+            // The points are kept in pixels, so a new size scales them with the grid and they keep
+            // their times and gains.
+            if (pathEnvelope != null && rtEnvelope.Size != szOld)
+            {
+                using (Matrix scale = new Matrix((float)rtEnvelope.Width / szOld.Width, 0, 0, (float)rtEnvelope.Height / szOld.Height, 0, 0))
+                    pathEnvelope.Transform(scale);
+            }
         }
 
         /// <summary>

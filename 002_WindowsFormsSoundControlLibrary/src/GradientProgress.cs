@@ -108,6 +108,8 @@ namespace WindowsFormsSoundControlLibrary
             currentContext = BufferedGraphicsManager.Current;
             currentContext.MaximumBuffer = new Size(rtThis.Height + 1, rtThis.Width + 1);
 
+            if (bgrpThis != null)
+                bgrpThis.Dispose();
             // out of memory
             try
             {
@@ -148,10 +150,10 @@ namespace WindowsFormsSoundControlLibrary
             if (bHorizontal == 1)
             {
 
-                // The fill fraction is nValue / (nMax - nMin) without subtracting Min; e.g. 10 of
-                // 0..100 on a 308-pixel client gives 1 + 30 = 31 pixels. When Max equals Min the
-                // double division yields infinity or NaN before the int cast.
-                int nValueLength = rtClient.X + (int)((double)nValue / (nMax - nMin) * rtClient.Width);
+                // The fill fraction is (nValue - nMin) / (nMax - nMin); e.g. 10 of 0..100 on a
+                // 308-pixel client gives 1 + 30 = 31 pixels. When Max equals Min the double
+                // division yields infinity or NaN before the int cast.
+                int nValueLength = rtClient.X + (int)((double)(nValue - nMin) / (nMax - nMin) * rtClient.Width);
                 rtHalf.Width = nValueLength + 1;
                 br = new LinearGradientBrush(rtHalf, clrStart, clrEnd, LinearGradientMode.Horizontal);
 
@@ -159,7 +161,7 @@ namespace WindowsFormsSoundControlLibrary
             }
             else
             {
-                int nValueLength = (int)((double)nValue / (nMax - nMin) * rtClient.Height);
+                int nValueLength = (int)((double)(nValue - nMin) / (nMax - nMin) * rtClient.Height);
                 rtHalf.Y = rtClient.Y + rtClient.Height - nValueLength;
                 rtHalf.Height = nValueLength + 1;
                 // The colours are reversed so the bottom of the bar shows clrStart, as the left

@@ -101,12 +101,12 @@ namespace WindowsFormsSoundControlLibrary
             // The font size, in points, is two thirds of the inner height; e.g. 91 - 2 = 89 gives
             // 59.
             int tempsize = rtClient.Height * 2 / 3;
-            timefont = new Font("Arial", tempsize);
             // Formats as hours:minutes:seconds.milliseconds; the days part of the TimeSpan is not
             // shown.
             string tempstr = string.Format("{0:hh\\:mm\\:ss\\.fff}", CurrentTime);
             try
             {
+                timefont = new Font("Arial", tempsize);
                 bgrpThis.Graphics.FillRectangle(brBack, rtThis);
                 bgrpThis.Graphics.DrawString(tempstr, timefont, brFont, rtThis);
                 bgrpThis.Render();

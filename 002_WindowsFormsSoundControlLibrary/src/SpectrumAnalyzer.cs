@@ -116,11 +116,14 @@ namespace WindowsFormsSoundControlLibrary {
         }
 
         public int BarCount {
-            // No rebuild here. The new count takes effect on the next resize, paint or setting
-            // change that recalculates rtBars. Until then, barCount and rtBars.Length must agree
-            // or drawing runs past the array.
+            // rtBars is rebuilt at once when the count changes, so barCount and rtBars.Length
+            // always agree.
             set {
+                int nOrgCount = barCount;
                 barCount = value;
+                if (nOrgCount != barCount) {
+                    UpdateAllRegion();
+                }
             }
             get {
                 return (barCount);
@@ -160,12 +163,16 @@ namespace WindowsFormsSoundControlLibrary {
             this.grpThis = this.CreateGraphics();
             clrStart = Color.Yellow;
             clrEnd = Color.Red;
+            if (brBack != null)
+                brBack.Dispose();
             brBack = new SolidBrush(Color.Black);
             GetThisRect();
             currentContext = BufferedGraphicsManager.Current;
             // Width and height are swapped here, so the cap on the shared buffer is transposed.
             // For a tall narrow control this cap is smaller than the requested area.
             currentContext.MaximumBuffer = new Size(rtThis.Height + 1, rtThis.Width + 1);
+            if (bgrpThis != null)
+                bgrpThis.Dispose();
             bgrpThis = currentContext.Allocate(grpThis, rtThis);
         }
 
@@ -296,8 +303,8 @@ namespace WindowsFormsSoundControlLibrary {
                 if (rtBars[i].Height > 1) {
                     // Gradient runs from red at the top to yellow at the bottom of each bar. A
                     // height of at least 1 keeps the brush rectangle non-degenerate.
-                    LinearGradientBrush brush = new LinearGradientBrush(rtBars[i], clrEnd, clrStart, LinearGradientMode.Vertical);
-                    bgrpThis.Graphics.FillRectangle(brush, rtBars[i]);
+                    using (LinearGradientBrush brush = new LinearGradientBrush(rtBars[i], clrEnd, clrStart, LinearGradientMode.Vertical))
+                        bgrpThis.Graphics.FillRectangle(brush, rtBars[i]);
                 }
             }
             // Render can fail once the control's surface is gone, for example during teardown, and

@@ -151,6 +151,8 @@ namespace WindowsFormsSoundControlLibrary {
             GetThisRect();
             currentContext = BufferedGraphicsManager.Current;
             currentContext.MaximumBuffer = new Size(rtThis.Height + 1, rtThis.Width + 1);
+            if (bgrpThis != null)
+                bgrpThis.Dispose();
             bgrpThis = currentContext.Allocate(grpThis, rtThis);
         }
 

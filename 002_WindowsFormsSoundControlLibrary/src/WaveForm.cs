@@ -176,6 +176,8 @@ namespace WindowsFormsSoundControlLibrary
             // The maximum buffer size is given as (height + 1, width + 1), with height first.
             currentContext.MaximumBuffer = new Size(this.rtThis.Height + 1, this.rtThis.Width + 1);
 
+            if (bgrpThis != null)
+                bgrpThis.Dispose();
             bgrpThis = currentContext.Allocate(grpThis, rtThis);
         }
 
@@ -253,13 +255,17 @@ namespace WindowsFormsSoundControlLibrary
             if (null == soundPlayer)
                 return;
             
+            // One pane shown: the hidden one is laid out over it too, as the amplitude columns
+            // and the spectrogram bitmaps are sized from both.
             if (soundPlayer.DispMode == 1)
             {
                 rtLeftWave = rtOneWave;
+                rtRightWave = rtOneWave;
             }
             else if (soundPlayer.DispMode == 2)
             {
                 rtRightWave = rtOneWave;
+                rtLeftWave = rtOneWave;
             }
             else
             {
@@ -733,9 +739,8 @@ namespace WindowsFormsSoundControlLibrary
                             // 0.5 gives 255.
                             Color clrCnt1 = GetGradientColor((int)(MaxGradientColor * soundPlayer.SpectrogramData[n][iCnt * soundPlayer.SpectrogramData[n].Length / 2 + yCnt] / (MaxSpectrum - MinSpectrum)));
                             Color clrCnt2 = GetGradientColor((int)(MaxGradientColor * soundPlayer.SpectrogramData[n][iCnt * soundPlayer.SpectrogramData[n].Length / 2 + yCnt + 1] / (MaxSpectrum - MinSpectrum)));
-                            LinearGradientBrush clrBrash = new LinearGradientBrush(rtSpect, clrCnt2, clrCnt1, LinearGradientMode.Vertical);
-
-                            spectrumGraph.FillRectangle(clrBrash, rtSpect);
+                            using (LinearGradientBrush clrBrash = new LinearGradientBrush(rtSpect, clrCnt2, clrCnt1, LinearGradientMode.Vertical))
+                                spectrumGraph.FillRectangle(clrBrash, rtSpect);
                         }
                     }
                 }
@@ -956,7 +961,7 @@ namespace WindowsFormsSoundControlLibrary
             while (xInterval < 1)
             {
                 iLoop++;
-                xInterval *= (int)Math.Pow(10, iLoop);
+                xInterval *= 10;
             }
             // The product is truncated to an int before dividing by 2, so this integer division
             // rounds the step down to a whole number in the scaled units.
@@ -1482,6 +1487,8 @@ namespace WindowsFormsSoundControlLibrary
                         // range, is stretched across the whole wave pane; that slice is what
                         // StretchSpectrogram computes.
                         bgrpThis.Graphics.DrawImage(bitmap1, rtLeftWave, rtLeftSrc, GraphicsUnit.Pixel);
+                        graphics1.Dispose();
+                        bitmap1.Dispose();
                     }
                     
                     if (grpRight != null && soundPlayer.DispMode != 1)
@@ -1502,7 +1509,10 @@ namespace WindowsFormsSoundControlLibrary
                         graphics1.DrawImage(bitmap1, destRect, (float)destRect.X, 0, (float)(destRect.Width), (float)(destRect.Height), GraphicsUnit.Pixel, imgAttributes);
 
                         bgrpThis.Graphics.DrawImage(bitmap1, rtRightWave, rtRightSrc, GraphicsUnit.Pixel);
+                        graphics1.Dispose();
+                        bitmap1.Dispose();
                     }
+                    imgAttributes.Dispose();
                 }
                 if (soundPlayer.VerticalScale != 0 && pathLeftAmp != null && soundPlayer.DispMode != 2)
                 {

@@ -1,7 +1,10 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using WindowsFormsSoundControlLibrary;
 using Xunit;
@@ -244,6 +247,100 @@ namespace MP3AudioEdit.Tests
             Assert.Equal(Wav.Read(path, out _), Wav.Document(out rate));
             Assert.Equal(44100, rate);
         }
+
+        [Fact]
+        public void Controls_TakeASettingBeforeOrBetweenPaints()
+        {
+            Form form = null;
+            WaveForm wave = null;
+            Run(() =>
+            {
+                var timer = new SingleTimer();
+                timer.CurrentTime = TimeSpan.FromSeconds(3);
+                Assert.Equal(TimeSpan.FromSeconds(3), timer.CurrentTime);
+                timer.Dispose();
+
+                var analyzer = C<SpectrumAnalyzer>("spectrumAnalyzer");
+                try
+                {
+                    analyzer.BarCount = 256;
+                    Call(analyzer, "animationTimer_Tick", null, EventArgs.Empty);
+                }
+                finally { analyzer.BarCount = 128; }
+
+                form = new Form();
+                wave = new WaveForm { Dock = DockStyle.Fill };
+                form.Controls.Add(wave);
+                wave.RegisterSoundPlayer(PlayEngine.Instance);
+            });
+            // A waveform that has only ever shown one pane, for a mono file, in spectral view.
+            try
+            {
+                Open(Wav.Tones, 1.7, channels: 1);
+                Run(() => PlayEngine.Instance.WaveMode = 2);
+            }
+            finally
+            {
+                Run(() =>
+                {
+                    PlayEngine.Instance.PropertyChanged -= (PropertyChangedEventHandler)Delegate.CreateDelegate(typeof(PropertyChangedEventHandler), wave,
+                        typeof(WaveForm).GetMethod("soundPlayer_PropertyChanged", BindingFlags.NonPublic | BindingFlags.Instance));
+                    PlayEngine.Instance.WaveMode = 1;
+                    form.Dispose();
+                });
+            }
+        }
+
+        [Fact]
+        public void Controls_ScaleToTheirRangeSizeAndView()
+        {
+            // Ten labelled ticks across the time axis, whatever the length of the view.
+            foreach (double seconds in new[] { 0.5, 2 })
+            {
+                Open(Wav.Tones, seconds);
+                Assert.InRange(Run(() => ((List<string>)Field(C<WaveForm>("waveForm"), "listTimeStr")).Count), 10, 11);
+            }
+            // The right channel alone: its amplitude scale has 0 at the middle of the pane.
+            Click("buttonRightChannal");
+            try
+            {
+                var zero = Run(() => ((List<PointF>)Field(C<WaveForm>("waveForm"), "listRightAmpPt"))[4].Y + 11);
+                var pane = Run(() => (Rectangle)Field(C<WaveForm>("waveForm"), "rtRightWave"));
+                Assert.InRange(zero, pane.Y + pane.Height / 2 - 5, pane.Y + pane.Height / 2 + 5);
+            }
+            finally { Click("buttonBothChannal"); }
+            Run(() =>
+            {
+                var form = new Form { ClientSize = new Size(500, 300) };
+                var progress = new GradientProgress { Size = new Size(200, 20), Min = 50, Max = 150 };
+                var envelope = new Envelope { Size = new Size(441, 226), Top = 30 };
+                form.Controls.Add(progress);
+                form.Controls.Add(envelope);
+                try
+                {
+                    form.Show();
+                    progress.Value = 100;
+                    var shown = new Bitmap(200, 20);
+                    using (Graphics g = Graphics.FromImage(shown)) ((BufferedGraphics)Field(progress, "bgrpThis")).Render(g);
+                    Assert.NotEqual(Color.Black.ToArgb(), shown.GetPixel(30, 10).ToArgb());
+                    Assert.Equal(Color.Black.ToArgb(), shown.GetPixel(170, 10).ToArgb());
+
+                    envelope.Refresh();
+                    Call(envelope, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 208, 50, 0));
+                    Call(envelope, "OnMouseUp", new MouseEventArgs(MouseButtons.Left, 1, 208, 50, 0));
+                    Func<double[], IEnumerable<double>> round = a => a.Select(x => Math.Round(x, 2));
+                    double[] when = envelope.EnvelopeWhens, gain = envelope.EnvelopeGain;
+                    Assert.Equal(new[] { 0, 10, 20.0 }, round(when));
+                    envelope.Size = new Size(300, 150);
+                    envelope.Refresh();
+                    Assert.Equal(round(when), round(envelope.EnvelopeWhens));
+                    Assert.Equal(round(gain), round(envelope.EnvelopeGain));
+                }
+                finally { form.Dispose(); }
+            });
+        }
+
+        static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
 
         /// <summary>Undo, Undo1, Redo, Redo1 as U/R when enabled, then "*" if the title has it.</summary>
         static string UndoState()
