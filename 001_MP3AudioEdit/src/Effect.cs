@@ -209,10 +209,8 @@ namespace MP3AudioEdit
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 Progress pro = new Progress();
-                // Refresh runs before Show in this method, so the form may not paint until the
-                // normalize call returns.
-                pro.Refresh();
                 pro.Show();
+                pro.Refresh();
 
 
                 ADSPExAPI.Normalize(dlg.fGain,

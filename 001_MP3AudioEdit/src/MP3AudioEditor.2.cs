@@ -646,11 +646,11 @@ namespace MP3AudioEdit
             waitFrm.Show();
 
             Boolean bRes = PlayEngine.Instance.OpenFile(strFileName);
-            // On failure the wait form is hidden and the flag cleared, and the title and button
+            // On failure the wait form is closed and the flag cleared, and the title and button
             // states of the previous file are left untouched.
             if (!bRes)
             {
-                waitFrm.Hide();
+                waitFrm.Close();
                 Effect.bIsProgress = false;
                 return;
             }
@@ -665,7 +665,7 @@ namespace MP3AudioEdit
                 this.Text += "Stereo]";
             
             OpenOption();
-            waitFrm.Hide();
+            waitFrm.Close();
             Effect.bIsProgress = false;
         }
 
@@ -948,8 +948,8 @@ namespace MP3AudioEdit
 
             if (PlayEngine.Instance.IsPlaying)
                 PlayEngine.Instance.Stop();
-            // A missing selected node or an exception from an effect is caught here and ignored,
-            // and CheckUndoRedo is then skipped.
+            // A missing selected node or an exception from an effect is caught here and ignored;
+            // CheckUndoRedo runs either way, so the buttons follow what the engine holds.
             try
             {
                 // Effects are picked by the node's visible text, so renaming a tree node without
@@ -1048,13 +1048,12 @@ namespace MP3AudioEdit
                     default:
                         break;
                 }
-
-                CheckUndoRedo();
             }
             catch (Exception)
             { 
                 
             }
+            CheckUndoRedo();
         }
 
         private void buttonOpen1_Click(object sender, EventArgs e)
@@ -1104,8 +1103,8 @@ namespace MP3AudioEdit
 
             // A HorizontalScale of zero means the scale is hidden, so picking a unit while hidden
             // only changes the check marks; the unit is applied when the scale is shown again.
-            if (menuItemHorizontalDecimal.Checked == true && PlayEngine.Instance.HorizontalScale != 0)
-                PlayEngine.Instance.HorizontalScale = (int)enHorizontalScale.TIME;
+            if (PlayEngine.Instance.HorizontalScale != 0)
+                PlayEngine.Instance.HorizontalScale = menuItemHorizontalDecimal.Checked ? (int)enHorizontalScale.TIME : (int)enHorizontalScale.SAMPLE;
         }
 
         private void toolStripMenuItemSample_Click(object sender, EventArgs e)
@@ -1113,8 +1112,8 @@ namespace MP3AudioEdit
             menuItemHorizontalSample.Checked = !menuItemHorizontalSample.Checked;
             menuItemHorizontalDecimal.Checked = !menuItemHorizontalSample.Checked;
 
-            if (menuItemHorizontalSample.Checked == true && PlayEngine.Instance.HorizontalScale != 0)
-                PlayEngine.Instance.HorizontalScale = (int)enHorizontalScale.SAMPLE;
+            if (PlayEngine.Instance.HorizontalScale != 0)
+                PlayEngine.Instance.HorizontalScale = menuItemHorizontalSample.Checked ? (int)enHorizontalScale.SAMPLE : (int)enHorizontalScale.TIME;
         }
 
         private void toolStripMenuItemVisible_Click(object sender, EventArgs e)
@@ -1136,7 +1135,7 @@ namespace MP3AudioEdit
 
         private void buttonVerticalScale_Click(object sender, EventArgs e)
         {
-            contextMenuStripVerticalScale.Show(buttonHorizontalScale, 0, buttonHorizontalScale.Height);        
+            contextMenuStripVerticalScale.Show(buttonVerticalScale, 0, buttonVerticalScale.Height);        
         }
 
         private void toolStripMenuItemSampleValues_Click(object sender, EventArgs e)

@@ -117,8 +117,8 @@ namespace MP3AudioEdit
 
         /// <summary>
         /// One handler for all shortcuts. Every block is checked in turn, so a press that matches
-        /// several blocks runs each of them unless one returns first; Ctrl+Shift+B also satisfies
-        /// the Ctrl+B test and sets a bookmark before the list opens. Keys are compared by KeyCode:
+        /// several blocks runs each of them unless one returns first, so Ctrl+B asks that Shift is
+        /// not held, or Ctrl+Shift+B would also set a bookmark. Keys are compared by KeyCode:
         /// Mono's KeyValue also holds the modifier bits.
         /// </summary>
         private void ShortCutKey(object sender, System.Windows.Forms.KeyEventArgs e)
@@ -342,12 +342,11 @@ namespace MP3AudioEdit
                 CheckUndoRedo();
             }
 
-            if (e.Control && (int)e.KeyCode == 'B')
+            if (e.Control && !e.Shift && (int)e.KeyCode == 'B')
             {
                 PlayEngine.Instance.SetBookmark();
             }
 
-            // Runs after the Ctrl+B block above, which fires for the same keys.
             if (e.Control && e.Shift && (int)e.KeyCode == 'B')
             {
                 BookmarkList bookmarkList = new BookmarkList();
@@ -603,6 +602,9 @@ namespace MP3AudioEdit
             if (ADSPExAPI.ChannelBytes2Seconds(ADSPExAPI.ChannelGetLength()) <
                 PlayEngine.Instance.dblFramePeriod)
                 return;
+
+            if (PlayEngine.Instance.IsPlaying)
+                PlayEngine.Instance.Stop();
 
             Effect.ApplyMute(); 
             CheckUndoRedo();

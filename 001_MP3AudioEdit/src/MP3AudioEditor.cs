@@ -427,7 +427,7 @@ namespace MP3AudioEdit
             buttonNewFile1.Enabled = true;
             buttonNewRecord1.Enabled = false;
             buttonOpen1.Enabled = true;
-            buttonSave1.Enabled = true;
+            buttonSave1.Enabled = false;
             buttonCloseFile.Enabled = false;
             buttonImportFromVideo1.Enabled = true;
             buttonResample.Enabled = false;

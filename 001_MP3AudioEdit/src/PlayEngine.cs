@@ -118,13 +118,13 @@ namespace MP3AudioEdit
         }
         public TimeSpan SelectionEnd { get { return repeatStop; } set 
             {
-                if (!inChannelSet)
+                if (!inRepeatSet)
                 {
                     inRepeatSet = true;
                     repeatStop = value;
 
-                    if (repeatStart < TimeSpan.Zero)
-                        repeatStart = TimeSpan.Zero;
+                    if (repeatStop < TimeSpan.Zero)
+                        repeatStop = TimeSpan.Zero;
 
                     // The end is capped at the track length. A change is always notified, even
                     // when the value is the same.
@@ -495,7 +495,7 @@ namespace MP3AudioEdit
                 else
                     Saved = false;
 
-                waitform.Hide();
+                waitform.Close();
             }
             else
             {
@@ -529,7 +529,7 @@ namespace MP3AudioEdit
                     Saved = true;
                 }
 
-                waitform.Hide();
+                waitform.Close();
             }
             else
             {
@@ -781,9 +781,11 @@ namespace MP3AudioEdit
             {
                 LogInfo.AppendBookMark(strBookmark);
             }
+            setBookmark.Dispose();
 
             BookmarkList bookmarkList = new BookmarkList();
             bookmarkList.ShowDialog();
+            bookmarkList.Dispose();
         }
 
         private void Initialize()
@@ -807,7 +809,7 @@ namespace MP3AudioEdit
                 ADSPExAPI.ChannelSelectedRange(start.TotalSeconds, SelectionEnd.TotalSeconds);
                 ChannelPosition = SelectionBegin.TotalSeconds;
             }
-            else if (endTime >= startTime)
+            else
             {
                 ClearRepeatRange();
 

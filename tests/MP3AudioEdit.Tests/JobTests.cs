@@ -594,8 +594,6 @@ namespace MP3AudioEdit.Tests
             Assert.Equal(path + "/" + TimeSpan.FromSeconds(1.5), File.ReadAllLines(Path.GetTempPath() + "bookmark.dat").Single());
 
             Run(() => PlayEngine.Instance.ChannelPosition = 0.2);
-            Answer<SetBookmark>(null, "buttonCancel");
-            Answer<BookmarkList>(null, "buttonClose");
             Answer<BookmarkList>(d => Find<ListBox>(d, "listBoxBookmarks").SelectedIndex = 0, "buttonGo");
             Key(Keys.Control | Keys.Shift | Keys.B);
             Assert.Equal(1.5, Run(() => PlayEngine.Instance.ChannelPosition), 3);
