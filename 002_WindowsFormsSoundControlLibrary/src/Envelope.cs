@@ -233,7 +233,7 @@ namespace WindowsFormsSoundControlLibrary
             // cleare all last path
             if (pathGrid != null)
             {
-                pathGrid = null;
+                pathGrid.Dispose();
                 pathGrid = new GraphicsPath();
             }
             else
@@ -260,6 +260,7 @@ namespace WindowsFormsSoundControlLibrary
                 ptStart.Y = ptEnd.Y = rtEnvelope.Height + rtEnvelope.Y - gapDis * index;
                 pathLine.AddLine(ptStart, ptEnd);
                 pathGrid.AddPath(pathLine, false);
+                pathLine.Dispose();
 
                 // draw string
                 if (index > 0)
@@ -281,6 +282,7 @@ namespace WindowsFormsSoundControlLibrary
                     GraphicsPath scalePath = new GraphicsPath();
                     scalePath.AddString(strInfo, family, style, nSize, ptString, format);
                     pathGrid.AddPath(scalePath, false);
+                    scalePath.Dispose();
                 }
 
                 // first draw mid line
@@ -312,6 +314,7 @@ namespace WindowsFormsSoundControlLibrary
                 GraphicsPath pathLine = new GraphicsPath();
                 pathLine.AddLine(ptStart, ptEnd);
                 pathGrid.AddPath(pathLine, false);
+                pathLine.Dispose();
 
                 // draw string
                 String strInfo = Convert.ToString((index / 60)) + ":" + Convert.ToString(index % 60);
@@ -324,7 +327,9 @@ namespace WindowsFormsSoundControlLibrary
                 GraphicsPath scalePath = new GraphicsPath();
                 scalePath.AddString(strInfo, family, style, nSize, ptString, format);
                 pathGrid.AddPath(scalePath, false);
+                scalePath.Dispose();
             }
+            family.Dispose();
 
             DrawAllRegion();
         }

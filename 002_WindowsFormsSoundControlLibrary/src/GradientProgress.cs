@@ -103,6 +103,8 @@ namespace WindowsFormsSoundControlLibrary
             // Colours and brush are reset on every call, so they always show the defaults.
             clrStart = Color.Yellow;
             clrEnd = Color.Red;
+            if (brBack != null)
+                brBack.Dispose();
             brBack = new SolidBrush(Color.Black);
             GetThisRect();
             currentContext = BufferedGraphicsManager.Current;
@@ -117,6 +119,7 @@ namespace WindowsFormsSoundControlLibrary
             }
             catch (Exception)
             {
+                bgrpThis = null;
             }
 
         }
@@ -141,6 +144,11 @@ namespace WindowsFormsSoundControlLibrary
 
         private void UpdateProgress()
         {
+            // Nothing to draw into when the buffer could not be allocated.
+            if (bgrpThis == null)
+            {
+                return;
+            }
             Rectangle rtHalf = rtClient;
             bgrpThis.Graphics.FillRectangle(brBack, rtThis);
 
@@ -172,9 +180,10 @@ namespace WindowsFormsSoundControlLibrary
             }
 
             bgrpThis.Graphics.FillRectangle(br, rtHalf);
+            br.Dispose();
 
             // draw percent
-            strNotice = Convert.ToString(nValue) + "%";
+            strNotice = Convert.ToString((int)((double)(nValue - nMin) / (nMax - nMin) * 100)) + "%";
             if (bDispPercent)
             {            
                 bgrpThis.Graphics.DrawString(strNotice, drawFont, drawBrush, rtString);

@@ -39,11 +39,17 @@ namespace WindowsFormsSoundControlLibrary
             grpThis = CreateGraphics();
             // Brushes are rebuilt from the colour properties on every call, so colour changes take
             // effect on the next paint.
+            if (brBack != null)
+                brBack.Dispose();
+            if (brFont != null)
+                brFont.Dispose();
             brBack = new SolidBrush(clrBack);
             brFont = new SolidBrush(clrFont);
             GetThisRect();
             currentContext = BufferedGraphicsManager.Current;
             currentContext.MaximumBuffer = new Size(rtThis.Height + 1, rtThis.Width + 1);
+            if (bgrpThis != null)
+                bgrpThis.Dispose();
             bgrpThis = currentContext.Allocate(grpThis, rtThis);
         }
 
@@ -110,6 +116,7 @@ namespace WindowsFormsSoundControlLibrary
                 bgrpThis.Graphics.FillRectangle(brBack, rtThis);
                 bgrpThis.Graphics.DrawString(tempstr, timefont, brFont, rtThis);
                 bgrpThis.Render();
+                timefont.Dispose();
             }
             catch (Exception)
             {

@@ -192,9 +192,9 @@ namespace WindowsFormsSoundControlLibrary {
                 rtSpectram.Width -= 30;
             }
             int i;
-            // Bars are spaced by width plus gap, so with a nonzero gap the last bars overrun the
-            // spectrum area by about (BarCount-1)*gap px.
-            double flBarWidth = (double)rtSpectram.Width / (double)(BarCount);
+            // Bars are spaced by width plus gap, so the BarCount-1 gaps come out of the bar widths
+            // and the last bar ends at the right of the spectrum area.
+            double flBarWidth = (double)(rtSpectram.Width - (BarCount - 1) * gap) / (double)(BarCount);
             rtBars = new RectangleF[BarCount];
             rtBars[0].X = rtSpectram.Left + 1;
             rtBars[0].Y = rtSpectram.Bottom;
@@ -330,7 +330,7 @@ namespace WindowsFormsSoundControlLibrary {
             // Nine intervals give ten lines, one every 10 dB from -90 to 0.
             float vGap = (rtSpectram.Height) / 9.0f;
             if (pathGrid != null) {
-                pathGrid = null;
+                pathGrid.Dispose();
                 pathGrid = new GraphicsPath();
             }
             else {
@@ -356,6 +356,7 @@ namespace WindowsFormsSoundControlLibrary {
                 pt1.Y = pt2.Y = rtSpectram.Height + rtSpectram.Y - vGap * i;
                 path2.AddLine(pt1, pt2);
                 pathGrid.AddPath(path2, false);
+                path2.Dispose();
                 // Always true. Every grid line gets a label.
                 if(i >=0 ) {
                     string strDB;
@@ -386,6 +387,7 @@ namespace WindowsFormsSoundControlLibrary {
                 GraphicsPath path2 = new GraphicsPath();
                 path2.AddLine(pt1, pt2);
                 pathGrid.AddPath(path2, false);
+                path2.Dispose();
                 string strFreq;
                 if (i == 0) {
                     strFreq = "Freq";
@@ -418,8 +420,10 @@ namespace WindowsFormsSoundControlLibrary {
         }
 
         public void RegisterSoundPlayer(ISpectrumPlayer soundPlayer) {
-            // Registering a second player does not unsubscribe the first, so both keep driving
-            // this control.
+            // Registering a second player unsubscribes the first, so only the new one drives this
+            // control.
+            if (this.soundPlayer != null)
+                this.soundPlayer.PropertyChanged -= soundPlayer_PropertyChanged;
             this.soundPlayer = soundPlayer;
             soundPlayer.PropertyChanged += new PropertyChangedEventHandler(soundPlayer_PropertyChanged);
         }

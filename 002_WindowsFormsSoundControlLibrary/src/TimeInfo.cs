@@ -146,6 +146,10 @@ namespace WindowsFormsSoundControlLibrary {
             this.grpThis = this.CreateGraphics();
             // The background and label brushes are recreated on every resize or paint from the
             // current colours. The time brushes are set only by their setters.
+            if (brBack != null)
+                brBack.Dispose();
+            if (brFont != null)
+                brFont.Dispose();
             brBack = new SolidBrush(clrBack);
             brFont = new SolidBrush(clrFont);
             GetThisRect();
@@ -242,6 +246,7 @@ namespace WindowsFormsSoundControlLibrary {
             bgrpThis.Graphics.DrawString(strDisp, drawFont, brTimeFont, rtSelLen);
 
             bgrpThis.Render();
+            drawFont.Dispose();
         }
 
         private void TimeInfo_Paint(object sender, PaintEventArgs e) {

@@ -183,6 +183,14 @@ namespace WindowsFormsSoundControlLibrary
 
         private void CreateSpectrumGraphics()
         {
+            if (grpLeft != null)
+                grpLeft.Dispose();
+            if (grpRight != null)
+                grpRight.Dispose();
+            if (bmpLeft != null)
+                bmpLeft.Dispose();
+            if (bmpRight != null)
+                bmpRight.Dispose();
             bmpLeft = new Bitmap(rtLeftWave.Width, rtLeftWave.Height, grpThis);
             bmpRight = new Bitmap(rtRightWave.Width, rtRightWave.Height, grpThis);
 
@@ -549,8 +557,8 @@ namespace WindowsFormsSoundControlLibrary
             }
             else
             {
-                pathLeftWave = null;
-                pathRightWave = null;
+                pathLeftWave.Dispose();
+                pathRightWave.Dispose();
 
                 pathLeftWave = new GraphicsPath();
                 pathRightWave = new GraphicsPath();
@@ -969,7 +977,7 @@ namespace WindowsFormsSoundControlLibrary
             xInterval /= (int)Math.Pow(10, iLoop);
 
             if (pathHorizontalBar != null)
-                pathHorizontalBar = null;
+                pathHorizontalBar.Dispose();
 
             if (listTimeStr != null)
             {
@@ -990,7 +998,10 @@ namespace WindowsFormsSoundControlLibrary
 
                 // The loop also stops here once a tick would fall past the right edge of the bar.
                 if (xPos > (rtHorizontalBar.X + rtHorizontalBar.Width))
+                {
+                    path.Dispose();
                     return;
+                }
 
                 // Every tenth tick is a major tick: it is taller and carries a label in the form
                 // minutes:seconds.fraction.
@@ -1008,6 +1019,7 @@ namespace WindowsFormsSoundControlLibrary
                     path.AddLine((int)xPos, rtHorizontalBar.Y, (int)xPos, rtHorizontalBar.Y + 1);
                     pathHorizontalBar.AddPath(path, false);
                 }
+                path.Dispose();
 
                 tickCnt++;
                 dispTime = dispTime + xInterval;
@@ -1066,7 +1078,7 @@ namespace WindowsFormsSoundControlLibrary
             xInterval = ((int)(xInterval * 2)) / 2;
 
             if (pathHorizontalBar != null)
-                pathHorizontalBar = null;
+                pathHorizontalBar.Dispose();
 
             if (listTimeStr != null)
             {
@@ -1088,7 +1100,10 @@ namespace WindowsFormsSoundControlLibrary
                 xPos = (float)(dispTime - soundPlayer.Second2Length(DispStartTime.TotalSeconds)) / fTmpInterval * rtHorizontalBar.Width;
 
                 if (xPos > (rtHorizontalBar.X + rtHorizontalBar.Width))
+                {
+                    path.Dispose();
                     return;
+                }
 
                 // When the view spans fewer than 50 samples, every tick is labeled. Otherwise only
                 // every tenth tick is labeled.
@@ -1106,6 +1121,7 @@ namespace WindowsFormsSoundControlLibrary
                     path.AddLine((int)xPos, rtHorizontalBar.Y, (int)xPos, rtHorizontalBar.Y + 1);
                     pathHorizontalBar.AddPath(path, false);
                 }
+                path.Dispose();
 
                 tickCnt++;
                 dispTime = dispTime + xInterval;
@@ -1148,8 +1164,8 @@ namespace WindowsFormsSoundControlLibrary
 
             if (pathLeftAmp != null)
             {
-                pathLeftAmp = null;
-                pathRightAmp = null;
+                pathLeftAmp.Dispose();
+                pathRightAmp.Dispose();
                 listLeftAmpPt = null;
                 listRightAmpPt = null;
                 listLeftAmpStr = null;
@@ -1220,6 +1236,7 @@ namespace WindowsFormsSoundControlLibrary
 
                     if (i < iCount)
                         pathWork.AddPath(path, false);
+                    path.Dispose();
                 }
             }
         }
@@ -1233,8 +1250,8 @@ namespace WindowsFormsSoundControlLibrary
 
             if (pathLeftAmp != null)
             {
-                pathLeftAmp = null;
-                pathRightAmp = null;
+                pathLeftAmp.Dispose();
+                pathRightAmp.Dispose();
                 listLeftAmpPt = null;
                 listRightAmpPt = null;
                 listLeftAmpStr = null;
@@ -1313,6 +1330,7 @@ namespace WindowsFormsSoundControlLibrary
                     }
                     if(i != (iCount * 2))
                         pathWork.AddPath(path, false);
+                    path.Dispose();
                 }
             }
         }
@@ -1947,8 +1965,11 @@ namespace WindowsFormsSoundControlLibrary
 
         public void RegisterSoundPlayer(IWaveformPlayer soundPlayer)
         {
+            // Redraws are driven entirely by this subscription; a player registered before is
+            // unsubscribed.
+            if (this.soundPlayer != null)
+                this.soundPlayer.PropertyChanged -= soundPlayer_PropertyChanged;
             this.soundPlayer = soundPlayer;
-            // Redraws are driven entirely by this subscription. The handler is never removed here.
             soundPlayer.PropertyChanged += soundPlayer_PropertyChanged;
         }
 
