@@ -368,7 +368,10 @@ namespace WindowsFormsSoundControlLibrary
                     UpdateAllRegions();
                     break;
                 case "ChangedDispMode":
-                    // A mono source only redraws when switched to mode 1.
+                    // The spectrogram bitmaps are sized to the panes, so they are rebuilt for the
+                    // new layout. A mono source only redraws when switched to mode 1.
+                    if (soundPlayer.WaveMode == 2)
+                        bUpdateSpectrogram = true;
                     if(soundPlayer.Channels != 1 || soundPlayer.DispMode == 1)
                         UpdateAllRegions();
                     break;
@@ -1618,7 +1621,7 @@ namespace WindowsFormsSoundControlLibrary
             else
             {
                 // The full spectrogram bitmap is rebuilt only when wave mode switches to
-                // spectrogram. Other redraws just re-slice the existing bitmap.
+                // spectrogram or the panes change. Other redraws just re-slice the existing bitmap.
                 if (bUpdateSpectrogram)
                 {
                     UpdateSpectrogram();

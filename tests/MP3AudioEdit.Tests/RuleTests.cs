@@ -309,6 +309,15 @@ namespace MP3AudioEdit.Tests
                 Assert.InRange(zero, pane.Y + pane.Height / 2 - 5, pane.Y + pane.Height / 2 + 5);
             }
             finally { Click("buttonBothChannal"); }
+            // Spectral view, then the right channel alone: its spectrogram is sized to the pane.
+            Click("buttonSpectralMode");
+            Click("buttonRightChannal");
+            try
+            {
+                WaveForm w = C<WaveForm>("waveForm");
+                Assert.Equal(Run(() => ((Rectangle)Field(w, "rtRightWave")).Size), Run(() => ((Bitmap)Field(w, "bmpRight")).Size));
+            }
+            finally { Click("buttonBothChannal"); Click("buttonWaveMode"); }
             Run(() =>
             {
                 var form = new Form { ClientSize = new Size(500, 300) };
