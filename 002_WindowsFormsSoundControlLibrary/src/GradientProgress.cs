@@ -154,14 +154,13 @@ namespace WindowsFormsSoundControlLibrary
 
             LinearGradientBrush br;
             RectangleF rtString;
+            // The fill fraction; e.g. 10 of 0..100 on a 308-pixel client gives 1 + 30 = 31 pixels.
+            // When Max equals Min the double division yields infinity or NaN before the int casts.
+            double dblFill = (double)(nValue - nMin) / (nMax - nMin);
 
             if (bHorizontal == 1)
             {
-
-                // The fill fraction is (nValue - nMin) / (nMax - nMin); e.g. 10 of 0..100 on a
-                // 308-pixel client gives 1 + 30 = 31 pixels. When Max equals Min the double
-                // division yields infinity or NaN before the int cast.
-                int nValueLength = rtClient.X + (int)((double)(nValue - nMin) / (nMax - nMin) * rtClient.Width);
+                int nValueLength = rtClient.X + (int)(dblFill * rtClient.Width);
                 rtHalf.Width = nValueLength + 1;
                 br = new LinearGradientBrush(rtHalf, clrStart, clrEnd, LinearGradientMode.Horizontal);
 
@@ -169,7 +168,7 @@ namespace WindowsFormsSoundControlLibrary
             }
             else
             {
-                int nValueLength = (int)((double)(nValue - nMin) / (nMax - nMin) * rtClient.Height);
+                int nValueLength = (int)(dblFill * rtClient.Height);
                 rtHalf.Y = rtClient.Y + rtClient.Height - nValueLength;
                 rtHalf.Height = nValueLength + 1;
                 // The colours are reversed so the bottom of the bar shows clrStart, as the left
@@ -183,7 +182,7 @@ namespace WindowsFormsSoundControlLibrary
             br.Dispose();
 
             // draw percent
-            strNotice = Convert.ToString((int)((double)(nValue - nMin) / (nMax - nMin) * 100)) + "%";
+            strNotice = Convert.ToString((int)(dblFill * 100)) + "%";
             if (bDispPercent)
             {            
                 bgrpThis.Graphics.DrawString(strNotice, drawFont, drawBrush, rtString);

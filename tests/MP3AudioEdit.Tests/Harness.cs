@@ -109,7 +109,10 @@ namespace MP3AudioEdit.Tests
         public static void Run(Action a) { Run(() => { a(); return 0; }); }
 
         /// <summary>A control or component of the editor, by its field name.</summary>
-        public static T C<T>(string name) { return (T)Editor.GetType().GetField(name, Any).GetValue(Editor); }
+        public static T C<T>(string name) { return (T)Field(Editor, name); }
+
+        /// <summary>A field of any object, by its name.</summary>
+        public static object Field(object o, string name) { return o.GetType().GetField(name, Any).GetValue(o); }
 
         public static object Call(object o, string method, params object[] args)
         {

@@ -349,8 +349,6 @@ namespace MP3AudioEdit.Tests
             });
         }
 
-        static object Field(object o, string name) { return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o); }
-
         /// <summary>Undo, Undo1, Redo, Redo1 as U/R when enabled, then "*" if the title has it.</summary>
         static string UndoState()
         {
