@@ -685,6 +685,7 @@ namespace MP3AudioEdit
                     // After a successful save the saved file is reopened, so the engine's current
                     // file and the title refer to the new name.
                     PlayEngine.Instance.OpenFile(saveDialog.FileName);
+                    nRealUndo = ADSPExAPI.GetRealUndoNum();
                     UpdateTitle();
                 }
             }

@@ -77,6 +77,7 @@ namespace MP3AudioEdit
             else if (ADSPExAPI.GetRealUndoNum() > 0)
             {
                 PlayEngine.Instance.SaveFile(PlayEngine.Instance.strPreOpenedFile);
+                nRealUndo = ADSPExAPI.GetRealUndoNum();
                 UpdateTitle();
             }
 
@@ -174,6 +175,7 @@ namespace MP3AudioEdit
                 else 
                 {
                     PlayEngine.Instance.SaveFile(PlayEngine.Instance.strPreOpenedFile);
+                    nRealUndo = ADSPExAPI.GetRealUndoNum();
                     UpdateTitle();
                 }
 	            Effect.bIsProgress = false; 

@@ -498,7 +498,8 @@ namespace MP3AudioEdit
 
         /// <summary>
         /// The number of real undo steps last read from the engine. It is the value that drives the
-        /// Saved flag through the setter.
+        /// Saved flag through the setter. A save sets the field itself, because the engine's count
+        /// goes back to 0 then and the next edit must count as a change.
         /// </summary>
         public int RealUndoNum
         {

@@ -68,6 +68,8 @@ namespace MP3AudioEdit.Tests
             int rate;
             double[][] s = Wav.Read(path, out rate);
             Assert.Equal(-Wav.Tones(100, 0), s[0][100], 3);
+            Click("buttonInvert");
+            Assert.Contains(" - *", Run(() => Editor.Text));
         }
 
         [Fact]

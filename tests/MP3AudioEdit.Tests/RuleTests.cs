@@ -45,14 +45,15 @@ namespace MP3AudioEdit.Tests
         }
 
         [Fact]
-        public void Save_AFailedWriteKeepsTheStar()
+        public void Save_AFailedWriteIsNoSuccessAndKeepsTheStar()
         {
             string path = Open();
             Click("buttonInvert");
             Key(Keys.Control | Keys.S);
-            Click("buttonInvert");
             File.Delete(path);
             Directory.CreateDirectory(path);
+            Assert.False(Run(() => PlayEngine.Instance.SaveFile(path)));
+            Click("buttonInvert");
             Key(Keys.Control | Keys.S);
             Assert.StartsWith("Free Audio Editor - *" + path, Run(() => Editor.Text));
         }
