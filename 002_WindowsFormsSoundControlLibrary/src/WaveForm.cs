@@ -1007,11 +1007,13 @@ namespace WindowsFormsSoundControlLibrary
                 }
 
                 // Every tenth tick is a major tick: it is taller and carries a label in the form
-                // minutes:seconds.fraction.
+                // minutes:seconds.fraction. The time is rounded to the fraction's iLoop digits,
+                // so a sum such as 2.3999 reads 2.40, and the fraction keeps its leading zeros.
                 if (tickCnt % 10 == 0)
                 {
                     path.AddLine((int)xPos, rtHorizontalBar.Y, (int)xPos, rtHorizontalBar.Y + 3);
-                    string tmpStr = Convert.ToInt32((int)dispTime / 60) + ":" + Convert.ToInt32((int)dispTime % 60) + "." + Convert.ToInt32((int)(dispTime * Math.Pow(10, iLoop)) % Math.Pow(10, iLoop));
+                    double labelTime = Math.Round(dispTime, iLoop);
+                    string tmpStr = Convert.ToInt32((int)labelTime / 60) + ":" + Convert.ToInt32((int)labelTime % 60) + "." + Convert.ToInt32(Math.Round(labelTime * Math.Pow(10, iLoop)) % Math.Pow(10, iLoop)).ToString("D" + iLoop);
                     PointF point = new PointF(xPos - 3, rtHorizontalBar.Y + 5);
                     listTimePt.Add(point);
                     listTimeStr.Add(tmpStr);

@@ -295,11 +295,15 @@ namespace MP3AudioEdit.Tests
         [Fact]
         public void Controls_ScaleToTheirRangeSizeAndView()
         {
-            // Ten labelled ticks across the time axis, whatever the length of the view.
+            // Ten labelled ticks across the time axis, whatever the length of the view, each
+            // label reading the time of its tick.
             foreach (double seconds in new[] { 0.5, 2 })
             {
                 Open(Wav.Tones, seconds);
-                Assert.InRange(Run(() => ((List<string>)Field(C<WaveForm>("waveForm"), "listTimeStr")).Count), 10, 11);
+                var labels = Run(() => (List<string>)Field(C<WaveForm>("waveForm"), "listTimeStr"));
+                Assert.InRange(labels.Count, 10, 11);
+                for (int i = 0; i < labels.Count; i++)
+                    Assert.Equal(i * seconds / 10, double.Parse(labels[i].Split(':')[1], System.Globalization.CultureInfo.InvariantCulture), 6);
             }
             // The right channel alone: its amplitude scale has 0 at the middle of the pane.
             Click("buttonRightChannal");
