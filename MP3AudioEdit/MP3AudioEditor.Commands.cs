@@ -475,7 +475,7 @@ namespace MP3AudioEdit
             frequencyAnalysisDlg.TopLevel = true;
         }
 
-        private void buttonTextToSpeech_Click(object seder, EventArgs e)
+        private void buttonTextToSpeech_Click(object sender, EventArgs e)
         {
             ADSPExAPI.RunVoiceCombine();
         }
@@ -1067,7 +1067,6 @@ namespace MP3AudioEdit
 
         private void contextMenuStripSave_MouseClick(object sender, MouseEventArgs e)
         {
-            int nCount = contextMenuStripSave.Items.Count;
         }
 
         private void toolStripMenuItemSelectToStart_Click(object sender, EventArgs e)
@@ -1104,7 +1103,7 @@ namespace MP3AudioEdit
 
             // A HorizontalScale of zero means the scale is hidden, so picking a unit while hidden
             // only changes the check marks; the unit is applied when the scale is shown again.
-            if (PlayEngine.Instance.HorizontalScale != 0)
+            if (PlayEngine.Instance.HorizontalScale != (int)enHorizontalScale.NOVISIBLE)
                 PlayEngine.Instance.HorizontalScale = menuItemHorizontalDecimal.Checked ? (int)enHorizontalScale.TIME : (int)enHorizontalScale.SAMPLE;
         }
 
@@ -1113,7 +1112,7 @@ namespace MP3AudioEdit
             menuItemHorizontalSample.Checked = !menuItemHorizontalSample.Checked;
             menuItemHorizontalDecimal.Checked = !menuItemHorizontalSample.Checked;
 
-            if (PlayEngine.Instance.HorizontalScale != 0)
+            if (PlayEngine.Instance.HorizontalScale != (int)enHorizontalScale.NOVISIBLE)
                 PlayEngine.Instance.HorizontalScale = menuItemHorizontalSample.Checked ? (int)enHorizontalScale.SAMPLE : (int)enHorizontalScale.TIME;
         }
 
@@ -1131,7 +1130,7 @@ namespace MP3AudioEdit
                     PlayEngine.Instance.HorizontalScale = (int)enHorizontalScale.TIME;            
             }
             else
-                PlayEngine.Instance.HorizontalScale = 0;
+                PlayEngine.Instance.HorizontalScale = (int)enHorizontalScale.NOVISIBLE;
         }
 
         private void buttonVerticalScale_Click(object sender, EventArgs e)
@@ -1146,7 +1145,7 @@ namespace MP3AudioEdit
             menuItemVerticalSampleValues.Checked = true;
             menuItemVerticalDecibelValues.Checked = false;
 
-            if (PlayEngine.Instance.WaveMode == (int)enWaveMode.WAVE && PlayEngine.Instance.VerticalScale != 0)
+            if (PlayEngine.Instance.WaveMode == (int)enWaveMode.WAVE && PlayEngine.Instance.VerticalScale != (int)enVerticalScale.NOVISIBLE)
                 PlayEngine.Instance.VerticalScale = (int)enVerticalScale.AMPLITUDE;
         }
   }

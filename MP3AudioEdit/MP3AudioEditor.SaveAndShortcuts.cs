@@ -28,7 +28,7 @@ namespace MP3AudioEdit
         /// </summary>
         private void toolStripMenuItemVisible1_Click(object sender, EventArgs e)
         {
-            menuItemVerticalVisible.Checked = menuItemVerticalVisible.Checked == true ? false : true;
+            menuItemVerticalVisible.Checked = !menuItemVerticalVisible.Checked;
             if (menuItemVerticalVisible.Checked == true)
             {
                 if (PlayEngine.Instance.WaveMode == (int)enWaveMode.WAVE)
@@ -259,8 +259,8 @@ namespace MP3AudioEdit
                 CheckUndoRedo(); 
             }
 
-            // 46 is the Delete key code, tested without a modifier.
-            if ((int)e.KeyCode == 46)
+            // Delete is tested without a modifier.
+            if (e.KeyCode == Keys.Delete)
             {
                 if (!buttonDelete.Enabled)
                     return;
@@ -398,8 +398,8 @@ namespace MP3AudioEdit
            
             }
 
-            // 35 is the End key code; Shift+End selects to the end.
-            if (e.Shift && (int)e.KeyCode == 35)
+            // Shift+End selects to the end.
+            if (e.Shift && e.KeyCode == Keys.End)
             {
                 if (!buttonSelect.Enabled)
                     return;
@@ -671,8 +671,7 @@ namespace MP3AudioEdit
             {
                 string strMessage = "Do you want to save the changes you made to " + PlayEngine.Instance.CurrentFile;
                 string strCaption = "MP3 Audio Editor";
-                System.Windows.MessageBoxButton okorcancel = System.Windows.MessageBoxButton.YesNoCancel;
-                System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(strMessage, strCaption, okorcancel);
+                System.Windows.MessageBoxResult result = System.Windows.MessageBox.Show(strMessage, strCaption, System.Windows.MessageBoxButton.YesNoCancel);
 
                 if (result == System.Windows.MessageBoxResult.Yes)
                 {

@@ -283,10 +283,9 @@ namespace MP3AudioEdit
                 e.PropertyName == "SelectionEnd" ||
                 e.PropertyName == "ChannelLength")
             {
-                TimeSpan tsEnd = PlayEngine.Instance.SelectionEnd;
                 // Edit options are enabled only for a selection with positive length. A
                 // zero-length selection, or one whose end lies before its begin, disables them.
-                if ((tsEnd.TotalSeconds - PlayEngine.Instance.SelectionBegin.TotalSeconds) > 0)
+                if ((PlayEngine.Instance.SelectionEnd.TotalSeconds - PlayEngine.Instance.SelectionBegin.TotalSeconds) > 0)
                 {
                     CheckEditOption(true);                    
                 }
