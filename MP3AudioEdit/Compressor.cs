@@ -125,11 +125,11 @@ namespace MP3AudioEdit
 			dblNoiseFloorDB = trackBarNoiseFloor.Value;
 			// Slider steps are halves above 1:1, as the label shows, so a value of 3 gives 2.5 and
 			// the range 1..18 gives 1.5..10.0.
-			dblRatio = (double)trackBarRatio.Value/2.0 + 1.0;
+			dblRatio = trackBarRatio.Value/2.0 + 1.0;
 			// Tenths of a second, so the range 1..50 gives 0.1..5.0.
-			dblAttackTime = (double)trackBarAttackTime.Value/10.0;
+			dblAttackTime = trackBarAttackTime.Value/10.0;
 			// Tenths of a second like the attack time, so the range 1..30 gives 0.1..3.0.
-			dblDecayTime = (double)trackBarDecayTime.Value/10.0;
+			dblDecayTime = trackBarDecayTime.Value/10.0;
 			fNormalize = checkBoxNormalize.Checked;
 			fUsePeak = checkBoxCompressbasedonpeaks.Checked;
 

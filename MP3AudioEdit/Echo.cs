@@ -6,12 +6,12 @@ namespace MP3AudioEdit
 	public class Echo : System.Windows.Forms.Form
 	{
 		public float DelayTime;
-		public double DecayFactory;
+		public double DecayFactor;
 
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.NumericUpDown numericUpDownDelayTime;
 		private System.Windows.Forms.Label label2;
-		private System.Windows.Forms.NumericUpDown numericUpDownDecayFactory;
+		private System.Windows.Forms.NumericUpDown numericUpDownDecayFactor;
 		private System.Windows.Forms.Button buttonOk;
 		private System.Windows.Forms.Button buttonCancel;
 
@@ -23,7 +23,7 @@ namespace MP3AudioEdit
 		private void buttonOk_Click(object sender, EventArgs e)
 		{
 			DelayTime = (float)numericUpDownDelayTime.Value;
-			DecayFactory = (double)numericUpDownDecayFactory.Value;
+			DecayFactor = (double)numericUpDownDecayFactor.Value;
 			DialogResult = DialogResult.OK;
 			Close();
 		}
@@ -39,11 +39,11 @@ namespace MP3AudioEdit
 			this.label1 = new System.Windows.Forms.Label();
 			this.numericUpDownDelayTime = new System.Windows.Forms.NumericUpDown();
 			this.label2 = new System.Windows.Forms.Label();
-			this.numericUpDownDecayFactory = new System.Windows.Forms.NumericUpDown();
+			this.numericUpDownDecayFactor = new System.Windows.Forms.NumericUpDown();
 			this.buttonOk = new System.Windows.Forms.Button();
 			this.buttonCancel = new System.Windows.Forms.Button();
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownDelayTime)).BeginInit();
-			((System.ComponentModel.ISupportInitialize)(this.numericUpDownDecayFactory)).BeginInit();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDownDecayFactor)).BeginInit();
 			this.SuspendLayout();
 			// 
 			// label1
@@ -72,16 +72,16 @@ namespace MP3AudioEdit
 			this.label2.Name = "label2";
 			this.label2.Text = "Decay factor:";
 			// 
-			// numericUpDownDecayFactory
+			// numericUpDownDecayFactor
 			// 
-			this.numericUpDownDecayFactory.DecimalPlaces = 2;
-			this.numericUpDownDecayFactory.Increment = 0.05M;
-			this.numericUpDownDecayFactory.Location = new System.Drawing.Point(120, 38);
-			this.numericUpDownDecayFactory.Maximum = 1M;
-			this.numericUpDownDecayFactory.Name = "numericUpDownDecayFactory";
-			this.numericUpDownDecayFactory.Size = new System.Drawing.Size(80, 20);
-			this.numericUpDownDecayFactory.TabIndex = 1;
-			this.numericUpDownDecayFactory.Value = 0.5M;
+			this.numericUpDownDecayFactor.DecimalPlaces = 2;
+			this.numericUpDownDecayFactor.Increment = 0.05M;
+			this.numericUpDownDecayFactor.Location = new System.Drawing.Point(120, 38);
+			this.numericUpDownDecayFactor.Maximum = 1M;
+			this.numericUpDownDecayFactor.Name = "numericUpDownDecayFactor";
+			this.numericUpDownDecayFactor.Size = new System.Drawing.Size(80, 20);
+			this.numericUpDownDecayFactor.TabIndex = 1;
+			this.numericUpDownDecayFactor.Value = 0.5M;
 			// 
 			// buttonOk
 			// 
@@ -110,7 +110,7 @@ namespace MP3AudioEdit
 			this.ClientSize = new System.Drawing.Size(212, 107);
 			this.Controls.Add(this.buttonCancel);
 			this.Controls.Add(this.buttonOk);
-			this.Controls.Add(this.numericUpDownDecayFactory);
+			this.Controls.Add(this.numericUpDownDecayFactor);
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.numericUpDownDelayTime);
 			this.Controls.Add(this.label1);
@@ -120,7 +120,7 @@ namespace MP3AudioEdit
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 			this.Text = "Echo";
 			((System.ComponentModel.ISupportInitialize)(this.numericUpDownDelayTime)).EndInit();
-			((System.ComponentModel.ISupportInitialize)(this.numericUpDownDecayFactory)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.numericUpDownDecayFactor)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
 		}

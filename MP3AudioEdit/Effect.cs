@@ -244,7 +244,7 @@ namespace MP3AudioEdit
                 pro.Show();
                 pro.Refresh();
 
-                ADSPExAPI.Echo(dlg.DelayTime, (float)dlg.DecayFactory);
+                ADSPExAPI.Echo(dlg.DelayTime, (float)dlg.DecayFactor);
 
                 pro.Hide();
                 pro = null;
@@ -1195,8 +1195,7 @@ namespace MP3AudioEdit
 
                 // The selection is copied once, and every later paste reuses that clipboard
                 // content; if the copy fails nothing is pasted.
-                bool blRet = ADSPExAPI.Copy();
-                if (!blRet)
+                if (!ADSPExAPI.Copy())
                 {
                     wfWnd.Hide();
                     bIsProgress = false;

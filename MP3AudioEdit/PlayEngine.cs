@@ -768,7 +768,7 @@ namespace MP3AudioEdit
         {
             string strBookmark;
             SetBookmark setBookmark = new SetBookmark();
-            setBookmark.PSetstring = strPreOpenedFile;
+            setBookmark.FileName = strPreOpenedFile;
             strBookmark = strPreOpenedFile;
             // Format is "path/" followed by TimeSpan.ToString(), so 83.5 s gives
             // "00:01:23.5000000".

@@ -8,7 +8,7 @@ namespace MP3AudioEdit
         /// <summary>
         /// The file being bookmarked, set by PlayEngine.SetBookmark before ShowDialog.
         /// </summary>
-        public string PSetstring;
+        public string FileName;
 
         public SetBookmark()
         {
@@ -17,7 +17,7 @@ namespace MP3AudioEdit
 
         private void SetBookmark_Load(object sender, EventArgs e)
         {
-            this.labelFile.Text = PSetstring;
+            this.labelFile.Text = FileName;
             this.labelPosition.Text = TimeSpan.FromSeconds(PlayEngine.Instance.ChannelPosition).ToString();
         }
 

@@ -383,7 +383,7 @@ namespace MP3AudioEdit.Tests
             new Case { Button = "buttonEnvelop", Answer = Envelope, Check = s => Assert.True(Wav.Rms(s[0], 80000) < 0.5 * Wav.Rms(s[0], 0, 4000)) },
             new Case { Button = "buttonCompressor", Answer = d => { Find<TrackBar>(d, "trackBarThreshod").Value = -20; Find<TrackBar>(d, "trackBarRatio").Value = 8; Find<CheckBox>(d, "checkBoxNormalize").Checked = false; },
                 Check = s => Assert.InRange(Wav.Rms(s[0], 22050), 0.05, 0.3) },
-            new Case { Button = "buttonEcho1", Signal = Wav.Burst, Answer = d => { Set(d, "numericUpDownDelayTime", 0.5m); Set(d, "numericUpDownDecayFactory", 0.3m); },
+            new Case { Button = "buttonEcho1", Signal = Wav.Burst, Answer = d => { Set(d, "numericUpDownDelayTime", 0.5m); Set(d, "numericUpDownDecayFactor", 0.3m); },
                 Check = s => Assert.Equal(0.15, Wav.Peak(s[0], 22050, 33075), 2) },
             new Case { Button = "buttonVibrato", Check = s => { Assert.True(L300(s) < 0.4); Assert.InRange(Wav.Rms(s[0]), 0.3, 0.4); } },
             new Case { Button = "buttonChorus", Check = Changed },
