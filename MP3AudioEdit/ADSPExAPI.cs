@@ -158,7 +158,7 @@ namespace MP3AudioEdit
         [DllImport("ADSPExLib.dll", CallingConvention=CallingConvention.Cdecl)]
         public static extern void Phaser(float flFreq, float flStartPhase, float flFb, int nDepth, int nStages, int nDrywet);
         [DllImport("ADSPExLib.dll", CallingConvention=CallingConvention.Cdecl)]
-        public static extern void Reverb(double dblRoomSize, double dblDelay, double dblReverberance, double dblHfDamping, double dblToneLow, double dblToneHigh, double dblWetGain, double dblDryGain, double dblStereoWidth, bool dblWetOnly);
+        public static extern void Reverb(double dblRoomSize, double dblDelay, double dblReverberance, double dblHfDamping, double dblToneLow, double dblToneHigh, double dblWetGain, double dblDryGain, double dblStereoWidth, bool bWetOnly);
         [DllImport("ADSPExLib.dll", CallingConvention=CallingConvention.Cdecl)]
         public static extern void Reverse();
         [DllImport("ADSPExLib.dll", CallingConvention=CallingConvention.Cdecl)]
@@ -237,6 +237,6 @@ namespace MP3AudioEdit
         /// the given root path.
         /// </summary>
         [DllImport("kernel32.dll", EntryPoint="GetDriveTypeA")]
-        public static extern int GetDriveType(string nDrive);
+        public static extern int GetDriveType(string lpRootPathName);
     }
 }

@@ -15,10 +15,10 @@ namespace MP3AudioEdit
 
         public static void WriteOfCheckShowStartUp(bool bShow)
         {
-            String strAppDataPath = Path.GetTempPath();
+            String strFilePath = Path.GetTempPath();
             String strFileName = "cs.dat";
 
-            strAppDataPath += strFileName;
+            strFilePath += strFileName;
 
             byte[] bytes = new byte[1];
             if (bShow)
@@ -26,7 +26,7 @@ namespace MP3AudioEdit
             else
                 bytes[0] = 0;
 
-            File.WriteAllBytes(strAppDataPath, bytes);
+            File.WriteAllBytes(strFilePath, bytes);
         }
 
         /// <summary>
@@ -34,17 +34,17 @@ namespace MP3AudioEdit
         /// </summary>
         public static bool CheckShowStartUp()
         {
-            String strAppDataPath = Path.GetTempPath();
+            String strFilePath = Path.GetTempPath();
             String strFileName = "cs.dat";
 
-            strAppDataPath += strFileName;
+            strFilePath += strFileName;
 
-            if (!File.Exists(strAppDataPath))
+            if (!File.Exists(strFilePath))
             {
                 return true;
             }
 
-            byte[] bytes = File.ReadAllBytes(strAppDataPath);
+            byte[] bytes = File.ReadAllBytes(strFilePath);
 
             if (bytes[0] == 0)
                 return false;
@@ -56,23 +56,23 @@ namespace MP3AudioEdit
         /// </summary>
         public static void AppendLogs(String strFileName)
         {
-            String strAppDataPath = Path.GetTempPath();
+            String strFilePath = Path.GetTempPath();
             String strSaveFileName = "rf.dat";
-            strAppDataPath += strSaveFileName;
+            strFilePath += strSaveFileName;
             string line;
 
             System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
 
-            if (!File.Exists(strAppDataPath))
+            if (!File.Exists(strFilePath))
             {
-                using (StreamWriter SW = File.CreateText(strAppDataPath))
+                using (StreamWriter SW = File.CreateText(strFilePath))
                 {
                     SW.WriteLine(strFileName);
                 }
             }
             else
             {
-                using (StreamReader r = File.OpenText(strAppDataPath))
+                using (StreamReader r = File.OpenText(strFilePath))
                 {
                     while ((line = r.ReadLine()) != null)
                     {
@@ -92,7 +92,7 @@ namespace MP3AudioEdit
 
                 // The trimmed list is written back before the duplicate check, so trimming
                 // persists even when nothing is appended.
-                File.WriteAllLines(strAppDataPath, list.ToArray());
+                File.WriteAllLines(strFilePath, list.ToArray());
 
                 // A name equal to the last entry is not appended again, so reopening the same file
                 // adds no consecutive duplicate.
@@ -101,7 +101,7 @@ namespace MP3AudioEdit
                     return;
                 }
 
-                using(StreamWriter SW = File.AppendText(strAppDataPath))
+                using(StreamWriter SW = File.AppendText(strFilePath))
                 {
                     SW.WriteLine(strFileName);
                 }
@@ -111,10 +111,10 @@ namespace MP3AudioEdit
 
         public static void DeleteAllLogs()
         {
-            String strAppDataPath = Path.GetTempPath();
+            String strFilePath = Path.GetTempPath();
             String strSaveFileName = "rf.dat";
-            strAppDataPath += strSaveFileName;
-            File.Delete(strAppDataPath);
+            strFilePath += strSaveFileName;
+            File.Delete(strFilePath);
         }
 
         /// <summary>
@@ -122,42 +122,39 @@ namespace MP3AudioEdit
         /// </summary>
         public static String[] ReadAllLogs()
         {
-            string[] strArry = null;
-
-            String strAppDataPath = Path.GetTempPath();
+            String strFilePath = Path.GetTempPath();
             String strSaveFileName = "rf.dat";
-            strAppDataPath += strSaveFileName;
-            if (!File.Exists(strAppDataPath))
+            strFilePath += strSaveFileName;
+            if (!File.Exists(strFilePath))
             {
                 return null;
             }
 
-            strArry = File.ReadAllLines(strAppDataPath);
-            return strArry;
+            return File.ReadAllLines(strFilePath);
         }
 
         /// <summary>
         /// Same trimming and duplicate rules as AppendLogs, but kept in bookmark.dat.
         /// </summary>
-        public static void AppendBookMark(String strFileName)
+        public static void AppendBookMark(String strBookmark)
         {
-            String strAppDataPath = Path.GetTempPath();
+            String strFilePath = Path.GetTempPath();
             String strSaveFileName = "bookmark.dat";
-            strAppDataPath += strSaveFileName;
+            strFilePath += strSaveFileName;
             string line;
 
             System.Collections.Generic.List<string> list = new System.Collections.Generic.List<string>();
 
-            if (!File.Exists(strAppDataPath))
+            if (!File.Exists(strFilePath))
             {
-                using (StreamWriter SW = File.CreateText(strAppDataPath))
+                using (StreamWriter SW = File.CreateText(strFilePath))
                 {
-                    SW.WriteLine(strFileName);
+                    SW.WriteLine(strBookmark);
                 }
             }
             else
             {
-                using (StreamReader r = File.OpenText(strAppDataPath))
+                using (StreamReader r = File.OpenText(strFilePath))
                 {
                     while ((line = r.ReadLine()) != null)
                     {
@@ -173,16 +170,16 @@ namespace MP3AudioEdit
                     }
                 }
 
-                File.WriteAllLines(strAppDataPath, list.ToArray());
+                File.WriteAllLines(strFilePath, list.ToArray());
 
-                if (list.Count > 0 && list.Last() == strFileName)
+                if (list.Count > 0 && list.Last() == strBookmark)
                 {
                     return;
                 }
 
-                using (StreamWriter SW = File.AppendText(strAppDataPath))
+                using (StreamWriter SW = File.AppendText(strFilePath))
                 {
-                    SW.WriteLine(strFileName);
+                    SW.WriteLine(strBookmark);
                 }
             }
         }

@@ -82,7 +82,7 @@ namespace MP3AudioEdit
                     _vol = Convert.ToDouble(this.textBoxSelectPart.Text);
                 }
             }
-            catch (Exception ex1)
+            catch (Exception)
             {
                 this.textBoxSelectPart.Text = "0";
                 _vol = Convert.ToDouble(this.textBoxSelectPart.Text);
@@ -110,7 +110,7 @@ namespace MP3AudioEdit
                     _vol = Convert.ToDouble(this.textBoxAudio2.Text);
                 }
             }
-            catch (Exception ex1)
+            catch (Exception)
             {
                 this.textBoxAudio2.Text = "0";
                 _vol = Convert.ToDouble(this.textBoxAudio2.Text);

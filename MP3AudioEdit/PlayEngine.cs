@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Windows.Threading;
 using System.ComponentModel;
+using WindowsFormsSoundControlLibrary;
 
 namespace MP3AudioEdit
 {
@@ -28,16 +29,16 @@ namespace MP3AudioEdit
         public long startPos = -1;
         public long endPos = -1;
         public string strPreOpenedFile = "";
-        private int nDispMode = 3;
-        private int nWaveMode = 1;
-        private int nVerticalScale = 1;
-        private int nHorizontalScale = 1;
+        private int nDispMode = (int)enDispMode.ALL;
+        private int nWaveMode = (int)enWaveMode.WAVE;
+        private int nVerticalScale = (int)enVerticalScale.AMPLITUDE;
+        private int nHorizontalScale = (int)enHorizontalScale.TIME;
         private bool canPlay;
         private bool canPause;
         private bool isPlaying;
         private bool canStop;
         private double channelLength;
-        private double curChannelLength;
+        private double prevChannelLength;
         private double currentChannelPosition;
         private bool inChannelSet;
         private bool inChannelTimerUpdate;
@@ -177,9 +178,9 @@ namespace MP3AudioEdit
             get { return channelLength; }
             protected set
             {
-                curChannelLength = channelLength;
+                prevChannelLength = channelLength;
                 channelLength = value;
-                if (curChannelLength != channelLength)
+                if (prevChannelLength != channelLength)
                 {
                     NotifyPropertyChanged("ChannelLength");
                 }
@@ -218,10 +219,10 @@ namespace MP3AudioEdit
         public int DispMode
         {
             get {
-                // A mono file always reports mode 1, whatever was assigned.
+                // A mono file always reports the left channel, whatever was assigned.
                 if (ADSPExAPI.GetChannels() == 1)
                 {
-                    nDispMode = 1;
+                    nDispMode = (int)enDispMode.LEFT;
                 }
 
                 return nDispMode; 
@@ -244,9 +245,9 @@ namespace MP3AudioEdit
                 int prev = nVerticalScale;
                 nVerticalScale = value;
 
-                // In wave mode 1 the scale is remembered so that switching back to mode 1 restores
+                // In wave mode the scale is remembered so that switching back to wave mode restores
                 // it.
-                if(WaveMode == 1) {
+                if(WaveMode == (int)enWaveMode.WAVE) {
                     nWaveVerticalScale = nVerticalScale;
                 }
 
@@ -288,7 +289,7 @@ namespace MP3AudioEdit
             {
                 int prev = nWaveMode;
                 nWaveMode = value;
-                if (nWaveMode == 1)
+                if (nWaveMode == (int)enWaveMode.WAVE)
                 {
                     // The restored scale is written to the field directly, so no
                     // "ChangedVerticalScale" is raised.
@@ -323,8 +324,8 @@ namespace MP3AudioEdit
             {
                 float[][] existing = spectrogramData;
                 spectrogramData = value;
-                // Replacing the data is only announced while the spectrogram mode (2) is shown.
-                if (existing != spectrogramData && WaveMode == 2)
+                // Replacing the data is only announced while the spectrogram mode is shown.
+                if (existing != spectrogramData && WaveMode == (int)enWaveMode.SPECTROGRAM)
                 {
                     NotifyPropertyChanged("SpectrogramData");
                 }
@@ -369,8 +370,8 @@ namespace MP3AudioEdit
             hDspProc = ADSPExAPI.GetHandle();
             bOpenFile = false;
             bRepeat = false;
-            nDispMode = 3;
-            // Seeds the value WaveMode restores, so returning to mode 1 before any scale change
+            nDispMode = (int)enDispMode.ALL;
+            // Seeds the value WaveMode restores, so returning to wave mode before any scale change
             // keeps the initial scale.
             nWaveVerticalScale = nVerticalScale;
             CurrentFile = "Untitled";
@@ -452,11 +453,11 @@ namespace MP3AudioEdit
             
             if (ADSPExAPI.GetChannels() == 1)
             {
-                DispMode = 1; /*Mono*/
+                DispMode = (int)enDispMode.LEFT; /*Mono*/
             }
             else
             {
-                DispMode = 3; /*Stereo*/
+                DispMode = (int)enDispMode.ALL; /*Stereo*/
             }
 
             //dblFramePeriod 얻으면서 wavefromData를 얻음
@@ -508,9 +509,8 @@ namespace MP3AudioEdit
 
         public bool SaveFileSelected(string path)
         {
-            // This local hides the Saved property, so saving a selection never changes the
-            // property.
-            bool Saved = false;
+            // A local, so saving a selection never changes the Saved property.
+            bool saved = false;
             string strSaveFileExtName;
             int pos = path.LastIndexOf('.');
             strSaveFileExtName = path.Substring(pos + 1);
@@ -526,7 +526,7 @@ namespace MP3AudioEdit
                 {
                     waitform.Hide();
                     MessageBox.Show("Successfully saved!");
-                    Saved = true;
+                    saved = true;
                 }
 
                 waitform.Close();
@@ -535,7 +535,7 @@ namespace MP3AudioEdit
             {
                 MessageBox.Show("Input Correctly the extension of a file");
             }
-            return Saved;    
+            return saved;    
         }
 
         private class WaveformGenerationParams
@@ -573,15 +573,14 @@ namespace MP3AudioEdit
             // track that is 0.01 s per frame, so nFrames is about 12000 and dataBuffer holds 24000
             // floats.
             double dblCompressRate = ADSPExAPI.ChannelBytes2Seconds(ADSPExAPI.ChannelGetLength()) / 12000;
-            int hBytes = ADSPExAPI.ChannelSecond2Bytes(dblCompressRate);
+            int nFrameBytes = ADSPExAPI.ChannelSecond2Bytes(dblCompressRate);
             
             // A very short track can round to zero bytes per frame, and the division below would
             // then fail. Keeping 1 also selects the full-view branch further down.
-            if (hBytes == 0)
-                hBytes = 1;
+            if (nFrameBytes == 0)
+                nFrameBytes = 1;
             
-            int actualDecodableSizeByte = ADSPExAPI.ChannelGetLength();
-            int nFrames = (int)(actualDecodableSizeByte / hBytes);
+            int nFrames = ADSPExAPI.ChannelGetLength() / nFrameBytes;
             
             // Two floats per frame, stored as interleaved pairs from level[0] and level[1].
             int dataSizeInFloat = nFrames * 2;
@@ -618,7 +617,7 @@ namespace MP3AudioEdit
  
             // On the fallback path the view and the selection are reset to the whole track.
             // Otherwise the visible and selected ranges already held by the library are restored.
-            if (hBytes == 1)
+            if (nFrameBytes == 1)
             {
                 this.StartTime = TimeSpan.Zero;
                 this.EndTime = TimeSpan.FromSeconds(ADSPExAPI.ChannelBytes2Seconds(ADSPExAPI.ChannelGetLength()));
@@ -629,10 +628,10 @@ namespace MP3AudioEdit
             }
             else
             {
-                double[] dblVisibleRange = new double[2];
-                ADSPExAPI.GetVisibleRange(dblVisibleRange);
-                this.StartTime = TimeSpan.FromSeconds(dblVisibleRange[0]);
-                this.EndTime = TimeSpan.FromSeconds(dblVisibleRange[1]);
+                double[] dblRange = new double[2];
+                ADSPExAPI.GetVisibleRange(dblRange);
+                this.StartTime = TimeSpan.FromSeconds(dblRange[0]);
+                this.EndTime = TimeSpan.FromSeconds(dblRange[1]);
 
                 // The library reports an end of zero when no visible range is set, so fall back to
                 // the full length.
@@ -641,9 +640,9 @@ namespace MP3AudioEdit
                     this.EndTime = TimeSpan.FromSeconds(this.ChannelLength);
                 }
                 
-                ADSPExAPI.GetSelectionRange(dblVisibleRange);
-                this.SelectionBegin = TimeSpan.FromSeconds(dblVisibleRange[0]);
-                this.SelectionEnd = TimeSpan.FromSeconds(dblVisibleRange[1]);
+                ADSPExAPI.GetSelectionRange(dblRange);
+                this.SelectionBegin = TimeSpan.FromSeconds(dblRange[0]);
+                this.SelectionEnd = TimeSpan.FromSeconds(dblRange[1]);
             }
 
             bOpenFile = false;
@@ -805,8 +804,7 @@ namespace MP3AudioEdit
 
             if ((endTime.TotalMilliseconds - startTime.TotalMilliseconds) >= 0)
             {
-                TimeSpan start = SelectionBegin;
-                ADSPExAPI.ChannelSelectedRange(start.TotalSeconds, SelectionEnd.TotalSeconds);
+                ADSPExAPI.ChannelSelectedRange(SelectionBegin.TotalSeconds, SelectionEnd.TotalSeconds);
                 ChannelPosition = SelectionBegin.TotalSeconds;
             }
             else
@@ -847,10 +845,10 @@ namespace MP3AudioEdit
                 ADSPExAPI.SetSpeed(flSpeed);
         }
 
-        public void setPitch(int fPitch)
+        public void setPitch(int nPitch)
         {
             if (GetProcHandle() != 0)
-                ADSPExAPI.SetPitch(fPitch);
+                ADSPExAPI.SetPitch(nPitch);
         }
 
         public void setVolume(float flVolume)

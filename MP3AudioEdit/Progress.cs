@@ -7,19 +7,19 @@ namespace MP3AudioEdit
 {
     public partial class Progress : System.Windows.Forms.Form
     {
-        private readonly BackgroundWorker waveformGenerateWorker = new BackgroundWorker();
+        private readonly BackgroundWorker progressWorker = new BackgroundWorker();
 
 
         public Progress()
         {
             InitializeComponent();
 
-            waveformGenerateWorker.DoWork += new DoWorkEventHandler(waveformGenerateWorker_DoWork);
-            waveformGenerateWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(waveformGenerateWorker_RunWorkerCompleted);
-            waveformGenerateWorker.WorkerSupportsCancellation = true;
+            progressWorker.DoWork += new DoWorkEventHandler(progressWorker_DoWork);
+            progressWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(progressWorker_RunWorkerCompleted);
+            progressWorker.WorkerSupportsCancellation = true;
 
             // Polling starts as soon as the form is built, before it is shown.
-            waveformGenerateWorker.RunWorkerAsync(); 
+            progressWorker.RunWorkerAsync(); 
         }
 
         public void SetProgress(double dblPercent)
@@ -31,25 +31,25 @@ namespace MP3AudioEdit
             gradientProgress.Value = (int)dblPercent;
         }
 
-        private void waveformGenerateWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
+        private void progressWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             // The form closes itself only on cancellation.
             if (e.Cancelled)
                 this.Close();
         }
 
-        private void waveformGenerateWorker_DoWork(object sender, DoWorkEventArgs e)
+        private void progressWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            int i = 0;
+            int nPercent = 0;
             // The loop ends only after GetProgress reports a value above 100. Failed reads are
             // ignored and polling continues every 50 ms.
-            while (i <= 100)
+            while (nPercent <= 100)
             {
                 try
                 {
-                    i = (int)ADSPExAPI.GetProgress();
+                    nPercent = (int)ADSPExAPI.GetProgress();
                     // The bar belongs to the UI thread, so the value is handed to it there.
-                    BeginInvoke(new Action<double>(SetProgress), (double)i);
+                    BeginInvoke(new Action<double>(SetProgress), (double)nPercent);
                 }
                 catch (Exception) 
                 {
