@@ -233,7 +233,7 @@ namespace WindowsFormsSoundControlLibrary
             if (null == soundPlayer)
                 return;
 
-            if (soundPlayer.VerticalScale != 0)
+            if (soundPlayer.VerticalScale != (int)enVerticalScale.NOVISIBLE)
                 rtScrollBar.Width -= 35;
 
             rtScroll = rtScrollBar;
@@ -245,7 +245,7 @@ namespace WindowsFormsSoundControlLibrary
             rtSelectScroll = rtScroll;
 
             // Horizontal Bar Display Region.
-            if (soundPlayer.HorizontalScale != 0)
+            if (soundPlayer.HorizontalScale != (int)enHorizontalScale.NOVISIBLE)
             {
                 rtHorizontalBar = rtScroll;
                 rtHorizontalBar.Height = 20;
@@ -257,7 +257,7 @@ namespace WindowsFormsSoundControlLibrary
             rtOneWave.Width = rtScrollBar.Width;
             rtOneWave.Height = rtThis.Height - rtScrollBar.Height - 2;
 
-            if (soundPlayer.HorizontalScale != 0)
+            if (soundPlayer.HorizontalScale != (int)enHorizontalScale.NOVISIBLE)
                 rtOneWave.Height -= rtHorizontalBar.Height;
 
             if (null == soundPlayer)
@@ -265,12 +265,12 @@ namespace WindowsFormsSoundControlLibrary
             
             // One pane shown: the hidden one is laid out over it too, as the amplitude columns
             // and the spectrogram bitmaps are sized from both.
-            if (soundPlayer.DispMode == 1)
+            if (soundPlayer.DispMode == (int)enDispMode.LEFT)
             {
                 rtLeftWave = rtOneWave;
                 rtRightWave = rtOneWave;
             }
-            else if (soundPlayer.DispMode == 2)
+            else if (soundPlayer.DispMode == (int)enDispMode.RIGHT)
             {
                 rtRightWave = rtOneWave;
                 rtLeftWave = rtOneWave;
@@ -288,7 +288,7 @@ namespace WindowsFormsSoundControlLibrary
             }
 
             // Wave Amplitude Display Region.
-            if (soundPlayer.VerticalScale != 0)
+            if (soundPlayer.VerticalScale != (int)enVerticalScale.NOVISIBLE)
             {
                 rtLeftAmp.X = rtOneWave.Right + 1;
                 rtLeftAmp.Y = rtOneWave.Y;
@@ -310,12 +310,12 @@ namespace WindowsFormsSoundControlLibrary
             ptOneCenterStart = new Point(rtOneWave.X, rtOneWave.Y + rtOneWave.Height / 2);
             ptOneCenterEnd = new Point(rtOneWave.X + rtOneWave.Width, rtOneWave.Y + rtOneWave.Height / 2);
             
-            if (soundPlayer.DispMode != 2)
+            if (soundPlayer.DispMode != (int)enDispMode.RIGHT)
             {
                 ptLeftCenterStart = new Point(rtLeftWave.X, rtLeftWave.Y + rtLeftWave.Height / 2);
                 ptLeftCenterEnd = new Point(rtLeftWave.X + rtLeftWave.Width, rtLeftWave.Y + rtLeftWave.Height / 2);
             }
-            if (soundPlayer.DispMode != 1)
+            if (soundPlayer.DispMode != (int)enDispMode.LEFT)
             {
                 ptRightCenterStart = new Point(rtRightWave.X, rtRightWave.Y + rtRightWave.Height / 2);
                 ptRightCenterEnd = new Point(rtRightWave.X + rtRightWave.Width, rtRightWave.Y + rtRightWave.Height / 2);
@@ -369,14 +369,14 @@ namespace WindowsFormsSoundControlLibrary
                     break;
                 case "ChangedDispMode":
                     // The spectrogram bitmaps are sized to the panes, so they are rebuilt for the
-                    // new layout. A mono source only redraws when switched to mode 1.
-                    if (soundPlayer.WaveMode == 2)
+                    // new layout. A mono source only redraws when switched to the left channel.
+                    if (soundPlayer.WaveMode == (int)enWaveMode.SPECTROGRAM)
                         bUpdateSpectrogram = true;
-                    if(soundPlayer.Channels != 1 || soundPlayer.DispMode == 1)
+                    if(soundPlayer.Channels != 1 || soundPlayer.DispMode == (int)enDispMode.LEFT)
                         UpdateAllRegions();
                     break;
                 case "ChangedWaveMode":
-                    if (soundPlayer.WaveMode == 2)
+                    if (soundPlayer.WaveMode == (int)enWaveMode.SPECTROGRAM)
                         bUpdateSpectrogram = true;
                     UpdateAllRegions();
                     break;
@@ -433,9 +433,9 @@ namespace WindowsFormsSoundControlLibrary
 
                 if (null != soundPlayer)
                 {
-                    if (soundPlayer.DispMode == 1)
+                    if (soundPlayer.DispMode == (int)enDispMode.LEFT)
                         bgrpThis.Graphics.DrawRectangle(penBorder, rtLeftWave);
-                    else if (soundPlayer.DispMode == 2)
+                    else if (soundPlayer.DispMode == (int)enDispMode.RIGHT)
                         bgrpThis.Graphics.DrawRectangle(penBorder, rtRightWave);
                     else
                     {
@@ -446,17 +446,17 @@ namespace WindowsFormsSoundControlLibrary
                     bgrpThis.Graphics.FillRectangle(brWave, rtScrollBar);
                     bgrpThis.Graphics.DrawRectangle(penBorder, rtScrollBar);
 
-                    if (soundPlayer.HorizontalScale != 0)
+                    if (soundPlayer.HorizontalScale != (int)enHorizontalScale.NOVISIBLE)
                         bgrpThis.Graphics.FillRectangle(brBack, rtHorizontalBar);
 
-                    if (soundPlayer.VerticalScale != 0)
+                    if (soundPlayer.VerticalScale != (int)enVerticalScale.NOVISIBLE)
                     {
                         bgrpThis.Graphics.FillRectangle(brBack, rtLeftAmp);
                         bgrpThis.Graphics.FillRectangle(brBack, rtRightAmp);
                     }
                 }
             }
-            catch (System.Exception exp)
+            catch (System.Exception)
             {
 
             }
@@ -520,7 +520,7 @@ namespace WindowsFormsSoundControlLibrary
                     return;
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 return;
             }
@@ -574,10 +574,10 @@ namespace WindowsFormsSoundControlLibrary
 
             for (int iCnt = 0; iCnt < 2; iCnt++)
             {
-                if (soundPlayer.DispMode == 1 && iCnt == 1)
+                if (soundPlayer.DispMode == (int)enDispMode.LEFT && iCnt == 1)
                     break;
 
-                if (soundPlayer.DispMode == 2 && iCnt == 0)
+                if (soundPlayer.DispMode == (int)enDispMode.RIGHT && iCnt == 0)
                     continue;
 
                 if(iCnt == 0)
@@ -623,11 +623,11 @@ namespace WindowsFormsSoundControlLibrary
                 }
             }
 
-            if (soundPlayer.DispMode == 1)
+            if (soundPlayer.DispMode == (int)enDispMode.LEFT)
             {
                 pathLeftWave.AddLines(tmpListLeftPoint.ToArray());
             }
-            else if (soundPlayer.DispMode == 2)
+            else if (soundPlayer.DispMode == (int)enDispMode.RIGHT)
             {
                 pathRightWave.AddLines(tmpListRightPoint.ToArray());
             }
@@ -674,7 +674,7 @@ namespace WindowsFormsSoundControlLibrary
                     return;
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 return;
             }
@@ -695,10 +695,10 @@ namespace WindowsFormsSoundControlLibrary
                 // spectrogramData - left channel is first 1/2 - right channel is second
                 for (int iCnt = 0; iCnt < 2; iCnt++)
                 {
-                    if (soundPlayer.DispMode == 1 && iCnt == 1)
+                    if (soundPlayer.DispMode == (int)enDispMode.LEFT && iCnt == 1)
                         return;
 
-                    if (soundPlayer.DispMode == 2 && iCnt == 0)
+                    if (soundPlayer.DispMode == (int)enDispMode.RIGHT && iCnt == 0)
                         continue;
 
                     if (iCnt == 0)
@@ -724,7 +724,7 @@ namespace WindowsFormsSoundControlLibrary
                     for (int n = 0; n < soundPlayer.SpectrogramData.Length; n++)
                     {
                         xPos = (n - iStart) * xStep;
-                        float yStep = (float)rtfTemp.Height / (soundPlayer.SpectrogramData[n].Length / 2);
+                        float yStep = rtfTemp.Height / (soundPlayer.SpectrogramData[n].Length / 2);
 
                         // Bins are taken two at a time, and each rectangle blends the two bins
                         // vertically, lower bin at the bottom.
@@ -735,7 +735,7 @@ namespace WindowsFormsSoundControlLibrary
                             // Row 0 sits at the bottom of the pane, so higher bins are drawn
                             // higher up. yPos is clamped so the top rectangle does not start above
                             // the pane.
-                            yPos = (float)rtfTemp.Bottom - yStep * (yCnt + 2);
+                            yPos = rtfTemp.Bottom - yStep * (yCnt + 2);
 
                             if (yPos < rtfTemp.Y)
                                 yPos = rtfTemp.Y;
@@ -784,7 +784,7 @@ namespace WindowsFormsSoundControlLibrary
                     return;
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 return;
             }
@@ -813,7 +813,7 @@ namespace WindowsFormsSoundControlLibrary
                 xPosEnd = swap;
             }
 
-            if (grpLeft != null && soundPlayer.DispMode != 2)
+            if (grpLeft != null && soundPlayer.DispMode != (int)enDispMode.RIGHT)
             {
                 rtLeftSrc.X = (int)xPosStart;
                 rtLeftSrc.Y = 0;
@@ -821,7 +821,7 @@ namespace WindowsFormsSoundControlLibrary
                 rtLeftSrc.Width = (int)(xPosEnd - xPosStart);
                 rtLeftSrc.Height = this.rtLeftOrigin.Height;
             }
-            if (grpRight != null && soundPlayer.DispMode != 1)
+            if (grpRight != null && soundPlayer.DispMode != (int)enDispMode.LEFT)
             {
                 rtRightSrc.X = (int)xPosStart;
                 rtRightSrc.Y = 0;
@@ -842,47 +842,44 @@ namespace WindowsFormsSoundControlLibrary
         /// purple to red by fading blue, and 256..510 runs from red to yellow by adding green.
         /// Negative input goes to the last branch and gives a negative green value.
         /// </summary>
-        private Color GetGradientColor(int nCnt)
+        private Color GetGradientColor(int nLevel)
         {
-            Color clrWork;
             int iR;
             int iG;
             int iB;
 
             try
             {
-                if (nCnt > MaxGradientColor)
-                    nCnt = MaxGradientColor;
+                if (nLevel > MaxGradientColor)
+                    nLevel = MaxGradientColor;
 
-                if (nCnt >= 0 && nCnt <= 128)
+                if (nLevel >= 0 && nLevel <= 128)
                 {
-                    iR = nCnt;
-                    iB = nCnt;
+                    iR = nLevel;
+                    iB = nLevel;
                     iG = 0;
                 }
-                else if (nCnt <= 255)
+                else if (nLevel <= 255)
                 {
-                    iR = nCnt;
+                    iR = nLevel;
                     iG = 0;
-                    iB = 255 - nCnt;
+                    iB = 255 - nLevel;
                 }
                 else
                 {
                     iR = 255;
-                    iG = nCnt - 255;
+                    iG = nLevel - 255;
                     iB = 0;
                 }
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 iR = 0;
                 iG = 0;
                 iB = 0;
             }
     
-            clrWork = Color.FromArgb(iR, iG, iB);
-
-            return clrWork;
+            return Color.FromArgb(iR, iG, iB);
         }
 
         private void UpdateRepeatRegion()
@@ -932,11 +929,11 @@ namespace WindowsFormsSoundControlLibrary
         private void UpdateHorizontalBar()
         {
             GetThisRect();
-            if (soundPlayer.HorizontalScale != 0)
+            if (soundPlayer.HorizontalScale != (int)enHorizontalScale.NOVISIBLE)
             {
-                if (soundPlayer.HorizontalScale == 1)
+                if (soundPlayer.HorizontalScale == (int)enHorizontalScale.TIME)
                     UpdateHorizontalBarInTime();
-                else if (soundPlayer.HorizontalScale == 2)
+                else if (soundPlayer.HorizontalScale == (int)enHorizontalScale.SAMPLE)
                     UpdateHorizontalBarInSmpl();
             }
 
@@ -1013,7 +1010,7 @@ namespace WindowsFormsSoundControlLibrary
                 {
                     path.AddLine((int)xPos, rtHorizontalBar.Y, (int)xPos, rtHorizontalBar.Y + 3);
                     double labelTime = Math.Round(dispTime, iLoop);
-                    string tmpStr = Convert.ToInt32((int)labelTime / 60) + ":" + Convert.ToInt32((int)labelTime % 60) + "." + Convert.ToInt32(Math.Round(labelTime * Math.Pow(10, iLoop)) % Math.Pow(10, iLoop)).ToString("D" + iLoop);
+                    string tmpStr = (int)labelTime / 60 + ":" + (int)labelTime % 60 + "." + Convert.ToInt32(Math.Round(labelTime * Math.Pow(10, iLoop)) % Math.Pow(10, iLoop)).ToString("D" + iLoop);
                     PointF point = new PointF(xPos - 3, rtHorizontalBar.Y + 5);
                     listTimePt.Add(point);
                     listTimeStr.Add(tmpStr);
@@ -1036,7 +1033,7 @@ namespace WindowsFormsSoundControlLibrary
             if (null == soundPlayer || Math.Abs(DispEndTime.TotalSeconds - DispStartTime.TotalSeconds) < dblMinTimeWidth)
                 return;
 
-            int fTmpInterval = soundPlayer.Second2Length(DispEndTime.TotalSeconds - DispStartTime.TotalSeconds);
+            int iViewLength = soundPlayer.Second2Length(DispEndTime.TotalSeconds - DispStartTime.TotalSeconds);
             int startTime = soundPlayer.Second2Length(DispStartTime.TotalSeconds);
             int endTime = soundPlayer.Second2Length(DispEndTime.TotalSeconds);
 
@@ -1051,7 +1048,7 @@ namespace WindowsFormsSoundControlLibrary
 
             float xPos = rtHorizontalBar.X;
 
-            xInterval = fTmpInterval / MINORCNT;
+            xInterval = iViewLength / MINORCNT;
 
             // iScale ends up as the largest power of ten that does not exceed the step. For
             // example, a step of 347 samples gives iScale 100, and the step is then rounded down
@@ -1073,14 +1070,14 @@ namespace WindowsFormsSoundControlLibrary
 
             // If the rounded step would give more than 100 ticks across the view, the step is
             // doubled.
-            if ((fTmpInterval / xInterval) > MINORCNT)
+            if ((iViewLength / xInterval) > MINORCNT)
                 xInterval *= 2;
 
             // The first tick is rounded down to a multiple of iScale, so labels fall on round
             // sample numbers.
             dispTime = dispTime / iScale * iScale;
 
-            xInterval = ((int)(xInterval * 2)) / 2;
+            xInterval = (xInterval * 2) / 2;
 
             if (pathHorizontalBar != null)
                 pathHorizontalBar.Dispose();
@@ -1102,7 +1099,7 @@ namespace WindowsFormsSoundControlLibrary
             {
                 GraphicsPath path = new GraphicsPath();
 
-                xPos = (float)(dispTime - soundPlayer.Second2Length(DispStartTime.TotalSeconds)) / fTmpInterval * rtHorizontalBar.Width;
+                xPos = (float)(dispTime - soundPlayer.Second2Length(DispStartTime.TotalSeconds)) / iViewLength * rtHorizontalBar.Width;
 
                 if (xPos > (rtHorizontalBar.X + rtHorizontalBar.Width))
                 {
@@ -1112,7 +1109,7 @@ namespace WindowsFormsSoundControlLibrary
 
                 // When the view spans fewer than 50 samples, every tick is labeled. Otherwise only
                 // every tenth tick is labeled.
-                if ((fTmpInterval > 50 && tickCnt % 10 == 0) || fTmpInterval < 50)
+                if ((iViewLength > 50 && tickCnt % 10 == 0) || iViewLength < 50)
                 {
                     path.AddLine((int)xPos, rtHorizontalBar.Y, (int)xPos, rtHorizontalBar.Y + 3);
                     string tmpStr = Convert.ToString(dispTime);
@@ -1136,9 +1133,9 @@ namespace WindowsFormsSoundControlLibrary
         private void UpdateVerticalBar()
         {
             GetThisRect();
-            if (soundPlayer.VerticalScale != 0)
+            if (soundPlayer.VerticalScale != (int)enVerticalScale.NOVISIBLE)
             {
-                if (soundPlayer.VerticalScale == 1 || soundPlayer.VerticalScale == 3)
+                if (soundPlayer.VerticalScale == (int)enVerticalScale.AMPLITUDE || soundPlayer.VerticalScale == (int)enVerticalScale.FREQUENCY)
                     UpdateVerticalBarInAmp();
                 else
                     UpdateVerticalBarInDecibel();
@@ -1157,7 +1154,7 @@ namespace WindowsFormsSoundControlLibrary
             double fMaxAmp = 1, fMinAmp = -1;
             string strScale = "Amp";
 
-            if (3 == soundPlayer.VerticalScale)
+            if ((int)enVerticalScale.FREQUENCY == soundPlayer.VerticalScale)
             {
                 fMinAmp = 0;
                 // In frequency mode the scale runs from 0 Hz up to half the sample rate.
@@ -1186,8 +1183,7 @@ namespace WindowsFormsSoundControlLibrary
 
             double yInterval;
             Rectangle rtfTemp = new Rectangle();
-            GraphicsPath pathWork = new GraphicsPath();
-            GraphicsPath pathWork2 = new GraphicsPath();
+            GraphicsPath pathWork;
             
             for (int iCnt = 0; iCnt < 2; iCnt++)
             {
@@ -1272,8 +1268,7 @@ namespace WindowsFormsSoundControlLibrary
 
             double yInterval;
             Rectangle rtfTemp = new Rectangle();
-            GraphicsPath pathWork = new GraphicsPath();
-            GraphicsPath pathWork2 = new GraphicsPath();
+            GraphicsPath pathWork;
 
             for (int iCnt = 0; iCnt < 2; iCnt++)
             {
@@ -1394,31 +1389,28 @@ namespace WindowsFormsSoundControlLibrary
 
             DrawBackgnd();
 
-            if (soundPlayer == null)
+            if (soundPlayer != null)
             {
-            }
-            else
-            {
-                if (soundPlayer.WaveMode == 1)
+                if (soundPlayer.WaveMode == (int)enWaveMode.WAVE)
                 {
-                    if (soundPlayer.DispMode == 1)
+                    if (soundPlayer.DispMode == (int)enDispMode.LEFT)
                     {
                         try
                         {
                             bgrpThis.Graphics.DrawLine(penCenterLine, ptLeftCenterStart, ptLeftCenterEnd);
                         }
-                        catch (System.Exception exp)
+                        catch (System.Exception)
                         {
 
                         }
                     }
-                    else if (soundPlayer.DispMode == 2)
+                    else if (soundPlayer.DispMode == (int)enDispMode.RIGHT)
                     {
                         try
                         {
                             bgrpThis.Graphics.DrawLine(penCenterLine, ptRightCenterStart, ptRightCenterEnd);
                         }
-                        catch (System.Exception exp)
+                        catch (System.Exception)
                         {
 
                         }
@@ -1430,19 +1422,19 @@ namespace WindowsFormsSoundControlLibrary
                             bgrpThis.Graphics.DrawLine(penCenterLine, ptLeftCenterStart, ptLeftCenterEnd);
                             bgrpThis.Graphics.DrawLine(penCenterLine, ptRightCenterStart, ptRightCenterEnd);
                         }
-                        catch (System.Exception exp)
+                        catch (System.Exception)
                         {
 
                         }
                     }
 
-                    if (pathLeftWave != null && soundPlayer.DispMode != 2)
+                    if (pathLeftWave != null && soundPlayer.DispMode != (int)enDispMode.RIGHT)
                     {
                         try
                         {
                             bgrpThis.Graphics.DrawPath(penWave, pathLeftWave);
                         }
-                        catch (System.Exception exp)
+                        catch (System.Exception)
                         {
 
                         }
@@ -1457,13 +1449,13 @@ namespace WindowsFormsSoundControlLibrary
                             }
                         }
                     }
-                    if (pathRightWave != null && soundPlayer.DispMode != 1)
+                    if (pathRightWave != null && soundPlayer.DispMode != (int)enDispMode.LEFT)
                     {
                         try
                         {
                             bgrpThis.Graphics.DrawPath(penWave, pathRightWave);
                         }
-                        catch (System.Exception exp)
+                        catch (System.Exception)
                         {
 
                         }
@@ -1483,10 +1475,10 @@ namespace WindowsFormsSoundControlLibrary
                     ImageAttributes imgAttributes = new ImageAttributes();
                     imgAttributes.SetColorMatrix(clrMatrix,ColorMatrixFlag.Default,ColorAdjustType.Bitmap);
  
-                    if (grpLeft != null && soundPlayer.DispMode != 2)
+                    if (grpLeft != null && soundPlayer.DispMode != (int)enDispMode.RIGHT)
                     {
-                        Bitmap bitmap1 = new Bitmap(bmpLeft);
-                        Graphics graphics1 = Graphics.FromImage(bitmap1);
+                        Bitmap bmpTinted = new Bitmap(bmpLeft);
+                        Graphics grpTinted = Graphics.FromImage(bmpTinted);
                         // Loop bounds in seconds map to pixels of the full-length spectrum bitmap,
                         // not of the zoomed view. With a 10 s channel, a 500 px bitmap and a loop
                         // of 2 s to 4 s, the result is iStart 100 and iEnd 200.
@@ -1504,20 +1496,20 @@ namespace WindowsFormsSoundControlLibrary
                         // Redraws the loop span of the copy onto itself through the color matrix,
                         // whose last row adds 0.7 to green, so the selected part of the
                         // spectrogram shows tinted.
-                        graphics1.DrawImage(bitmap1, destRect, (float)destRect.X, 0, (float)(destRect.Width), (float)(destRect.Height), GraphicsUnit.Pixel, imgAttributes);
+                        grpTinted.DrawImage(bmpTinted, destRect, (float)destRect.X, 0, (float)(destRect.Width), (float)(destRect.Height), GraphicsUnit.Pixel, imgAttributes);
 
                         // Only the rtLeftSrc slice of the bitmap, which covers the visible time
                         // range, is stretched across the whole wave pane; that slice is what
                         // StretchSpectrogram computes.
-                        bgrpThis.Graphics.DrawImage(bitmap1, rtLeftWave, rtLeftSrc, GraphicsUnit.Pixel);
-                        graphics1.Dispose();
-                        bitmap1.Dispose();
+                        bgrpThis.Graphics.DrawImage(bmpTinted, rtLeftWave, rtLeftSrc, GraphicsUnit.Pixel);
+                        grpTinted.Dispose();
+                        bmpTinted.Dispose();
                     }
                     
-                    if (grpRight != null && soundPlayer.DispMode != 1)
+                    if (grpRight != null && soundPlayer.DispMode != (int)enDispMode.LEFT)
                     {
-                        Bitmap bitmap1 = new Bitmap(bmpRight);
-                        Graphics graphics1 = Graphics.FromImage(bitmap1);
+                        Bitmap bmpTinted = new Bitmap(bmpRight);
+                        Graphics grpTinted = Graphics.FromImage(bmpTinted);
                         int iStart = (int)(startLoopRegion / soundPlayer.ChannelLength * bmpRight.Width);
                         int iEnd = (int)(endLoopRegion / soundPlayer.ChannelLength * bmpRight.Width);
 
@@ -1529,15 +1521,15 @@ namespace WindowsFormsSoundControlLibrary
                         if (destRect.X < 0) destRect.X = 0;
                         if (destRect.Y < 0) destRect.Y = 0;
 
-                        graphics1.DrawImage(bitmap1, destRect, (float)destRect.X, 0, (float)(destRect.Width), (float)(destRect.Height), GraphicsUnit.Pixel, imgAttributes);
+                        grpTinted.DrawImage(bmpTinted, destRect, (float)destRect.X, 0, (float)(destRect.Width), (float)(destRect.Height), GraphicsUnit.Pixel, imgAttributes);
 
-                        bgrpThis.Graphics.DrawImage(bitmap1, rtRightWave, rtRightSrc, GraphicsUnit.Pixel);
-                        graphics1.Dispose();
-                        bitmap1.Dispose();
+                        bgrpThis.Graphics.DrawImage(bmpTinted, rtRightWave, rtRightSrc, GraphicsUnit.Pixel);
+                        grpTinted.Dispose();
+                        bmpTinted.Dispose();
                     }
                     imgAttributes.Dispose();
                 }
-                if (soundPlayer.VerticalScale != 0 && pathLeftAmp != null && soundPlayer.DispMode != 2)
+                if (soundPlayer.VerticalScale != (int)enVerticalScale.NOVISIBLE && pathLeftAmp != null && soundPlayer.DispMode != (int)enDispMode.RIGHT)
                 {
                     bgrpThis.Graphics.FillRectangle(brBack, rtLeftAmp);
                     bgrpThis.Graphics.DrawPath(penBar, pathLeftAmp);
@@ -1551,7 +1543,7 @@ namespace WindowsFormsSoundControlLibrary
                     }
                 }
 
-                if (soundPlayer.VerticalScale != 0 && pathRightAmp != null && soundPlayer.DispMode != 1)
+                if (soundPlayer.VerticalScale != (int)enVerticalScale.NOVISIBLE && pathRightAmp != null && soundPlayer.DispMode != (int)enDispMode.LEFT)
                 {
                     bgrpThis.Graphics.FillRectangle(brBack, rtRightAmp);
                     bgrpThis.Graphics.DrawPath(penBar, pathRightAmp);
@@ -1565,7 +1557,7 @@ namespace WindowsFormsSoundControlLibrary
                     }
                 }
 
-                if (soundPlayer.HorizontalScale != 0 && pathHorizontalBar != null)
+                if (soundPlayer.HorizontalScale != (int)enHorizontalScale.NOVISIBLE && pathHorizontalBar != null)
                 {
                     bgrpThis.Graphics.DrawPath(penBar, pathHorizontalBar);
 
@@ -1583,7 +1575,7 @@ namespace WindowsFormsSoundControlLibrary
                     bgrpThis.Graphics.FillRectangle(brSelectScroll, rtSelectScroll);
                     bgrpThis.Graphics.FillRectangle(brScroll, rtScroll);
                 }
-                catch (System.Exception exp)
+                catch (System.Exception)
                 {
 
                 }
@@ -1594,7 +1586,7 @@ namespace WindowsFormsSoundControlLibrary
                     {
                         bgrpThis.Graphics.DrawPath(penIndicator, pathProgressIndicator);
                     }
-                    catch (System.Exception exp)
+                    catch (System.Exception)
                     {
 
                     }
@@ -1618,7 +1610,7 @@ namespace WindowsFormsSoundControlLibrary
                 return;
             }
 
-            if (soundPlayer.WaveMode == 1)
+            if (soundPlayer.WaveMode == (int)enWaveMode.WAVE)
                 UpdateWaveform();
             else
             {
@@ -1688,7 +1680,7 @@ namespace WindowsFormsSoundControlLibrary
             if (rtScroll.Contains(e.Location))
             {
                 isScrollDown = true;
-                ptScroll = new PointF((float)e.X, (float)e.Y);
+                ptScroll = new PointF(e.X, e.Y);
 
                 // save the current cursor so we can restore it when done
                 curPrevious = this.Cursor; 
@@ -1696,7 +1688,7 @@ namespace WindowsFormsSoundControlLibrary
             else
             {
                 isMouseDown = true;
-                mouseDownPoint = new PointF((float)e.X, (float)e.Y);
+                mouseDownPoint = new PointF(e.X, e.Y);
             }
         }
 
@@ -1769,7 +1761,7 @@ namespace WindowsFormsSoundControlLibrary
             if (null == soundPlayer || soundPlayer.ChannelLength <= 0)
                 return;
 
-            currentPoint = new PointF((float)e.X, (float)e.Y);
+            currentPoint = new PointF(e.X, e.Y);
 
             // Dragging the thumb pans only when not everything is visible and after the pointer
             // has moved past the tolerance.
@@ -1822,7 +1814,7 @@ namespace WindowsFormsSoundControlLibrary
 
                 bDrawAll = true;
 
-                if (soundPlayer.WaveMode == 1)
+                if (soundPlayer.WaveMode == (int)enWaveMode.WAVE)
                     UpdateWaveform();
                 else
                     StretchSpectrogram();
@@ -1952,7 +1944,7 @@ namespace WindowsFormsSoundControlLibrary
 
             bDrawAll = true;
 
-            if (soundPlayer.WaveMode == 1)
+            if (soundPlayer.WaveMode == (int)enWaveMode.WAVE)
                 UpdateWaveform();
             else
                 StretchSpectrogram();
