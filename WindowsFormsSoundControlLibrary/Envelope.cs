@@ -11,8 +11,7 @@ namespace WindowsFormsSoundControlLibrary
         #region Members
         /// <summary>
         /// Pixel distance within which a mouse-down is treated as a press on the last touched
-        /// point; the handlers below repeat the value 3 literally rather than reading this
-        /// constant.
+        /// point.
         /// </summary>
         const int mouseMoveTolerance = 3;
         /// <summary>
@@ -289,21 +288,18 @@ namespace WindowsFormsSoundControlLibrary
                 if (index == 4 && bFirst)
                 {
                     pathEnvelope = new GraphicsPath();
-                    PointF[] ptDis = new PointF[2];
-                    ptDis[0] = ptStart;
-                    ptDis[1] = ptEnd;
                     pathEnvelope.AddLine(ptStart, ptEnd);
                     bFirst = false;
                 }
             }
 
             // horizontal grid and time string
-            int totalSec = (int)(timeLength / horizontalGaps);
-            if (totalSec < 1)
+            int secStep = (int)(timeLength / horizontalGaps);
+            if (secStep < 1)
             {
-                totalSec = 1;
+                secStep = 1;
             }
-            for (index = 0; index < (int)timeLength; index += totalSec)
+            for (index = 0; index < (int)timeLength; index += secStep)
             {
                 PointF ptStart = new PointF();
                 PointF ptEnd = new PointF();
@@ -348,7 +344,7 @@ namespace WindowsFormsSoundControlLibrary
 
             // The points are copied before the path is replaced so the new path can be built from
             // them.
-            PointF[] ptDis = (PointF[])pathEnvelope.PathData.Points.Clone();
+            PointF[] ptOld = (PointF[])pathEnvelope.PathData.Points.Clone();
             try
             {
                 if (pathEnvelope != null)
@@ -368,11 +364,11 @@ namespace WindowsFormsSoundControlLibrary
 
             // binary search
             int low = 0;
-            int high = ptDis.Length - 1;
+            int high = ptOld.Length - 1;
             while (low + 1 < high)
             {
                 int mid = (low + high) / 2;
-                if (point.X < ptDis[mid].X)
+                if (point.X < ptOld[mid].X)
                 {
                     high = mid;
                 }
@@ -383,33 +379,33 @@ namespace WindowsFormsSoundControlLibrary
             }
 
             // modify exist point
-            PointF[] ptTemp;
+            PointF[] ptNew;
             // The right neighbour is checked first, so when both are within range it is the one
             // moved.
-            if (Math.Abs(point.X - ptDis[high].X) < rtEnvelope.Width / EnvelopeMax)
+            if (Math.Abs(point.X - ptOld[high].X) < rtEnvelope.Width / EnvelopeMax)
             {
-                ptTemp = (PointF[])ptDis.Clone();
-                ptTemp[high].Y = point.Y;
+                ptNew = (PointF[])ptOld.Clone();
+                ptNew[high].Y = point.Y;
             }
-            else if (Math.Abs(point.X - ptDis[low].X) < rtEnvelope.Width / EnvelopeMax)
+            else if (Math.Abs(point.X - ptOld[low].X) < rtEnvelope.Width / EnvelopeMax)
             {
-                ptTemp = (PointF[])ptDis.Clone();
-                ptTemp[low].Y = point.Y;
+                ptNew = (PointF[])ptOld.Clone();
+                ptNew[low].Y = point.Y;
             }
             else // add new one 
             {
                 // Inserts the click directly after low, which keeps the X order needed by the
                 // binary search.
-                ptTemp = new PointF[ptDis.Length + 1];
+                ptNew = new PointF[ptOld.Length + 1];
                 int index;
                 for (index = 0; index <= low; index++)
-                    ptTemp[index] = ptDis[index];
-                ptTemp[index++] = point;
-                for (int i = index; i < ptDis.Length + 1; i++)
-                    ptTemp[i] = ptDis[i - 1];
+                    ptNew[index] = ptOld[index];
+                ptNew[index++] = point;
+                for (int i = index; i < ptOld.Length + 1; i++)
+                    ptNew[i] = ptOld[i - 1];
             }
 
-            pathEnvelope.AddLines(ptTemp);
+            pathEnvelope.AddLines(ptNew);
             DrawAllRegion();
         }
         #endregion
@@ -422,8 +418,7 @@ namespace WindowsFormsSoundControlLibrary
         private void Envelope_MouseDown(object sender, MouseEventArgs e)
         {
             // modify current point
-            Point pt = e.Location;
-            if (Math.Abs(pt.X - CurrentPos.X) <= 3 && Math.Abs(e.Location.Y - CurrentPos.Y) <= 3)
+            if (Math.Abs(e.Location.X - CurrentPos.X) <= mouseMoveTolerance && Math.Abs(e.Location.Y - CurrentPos.Y) <= mouseMoveTolerance)
             {
                 UpdateEnvelope(CurrentPos);
             }
@@ -442,8 +437,8 @@ namespace WindowsFormsSoundControlLibrary
             {
                 // Moves under 3 pixels are ignored, so small jitter during a drag doesn't insert
                 // points.
-                if (Math.Abs(CurrentPos.X - e.Location.X) > 3 ||
-                    Math.Abs(CurrentPos.Y - e.Location.Y) > 3)
+                if (Math.Abs(CurrentPos.X - e.Location.X) > mouseMoveTolerance ||
+                    Math.Abs(CurrentPos.Y - e.Location.Y) > mouseMoveTolerance)
                 {
                     UpdateEnvelope(e.Location);
                     CurrentPos = e.Location;

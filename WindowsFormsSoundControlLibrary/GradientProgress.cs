@@ -24,7 +24,7 @@ namespace WindowsFormsSoundControlLibrary
         /// A value of 1 means a horizontal bar that fills from the left; any other value means a
         /// vertical bar that fills from the bottom.
         /// </summary>
-        private int bHorizontal;
+        private int nDirectionStyle;
         private int nMax;
         private int nMin;
         private int nValue;
@@ -39,7 +39,7 @@ namespace WindowsFormsSoundControlLibrary
             InitializeComponent();
 
             // default propertise
-            bHorizontal = 1;
+            nDirectionStyle = 1;
             nMin = 0;
             nMax = 100;
             clrStart = Color.Yellow;
@@ -54,8 +54,8 @@ namespace WindowsFormsSoundControlLibrary
         #region Property
         public int DirectionStyle
         {
-            set { bHorizontal = value; }
-            get { return bHorizontal; }
+            set { nDirectionStyle = value; }
+            get { return nDirectionStyle; }
         }
 
         public bool DispPercent
@@ -149,7 +149,7 @@ namespace WindowsFormsSoundControlLibrary
             {
                 return;
             }
-            Rectangle rtHalf = rtClient;
+            Rectangle rtFill = rtClient;
             bgrpThis.Graphics.FillRectangle(brBack, rtThis);
 
             LinearGradientBrush br;
@@ -158,27 +158,27 @@ namespace WindowsFormsSoundControlLibrary
             // When Max equals Min the double division yields infinity or NaN before the int casts.
             double dblFill = (double)(nValue - nMin) / (nMax - nMin);
 
-            if (bHorizontal == 1)
+            if (nDirectionStyle == 1)
             {
                 int nValueLength = rtClient.X + (int)(dblFill * rtClient.Width);
-                rtHalf.Width = nValueLength + 1;
-                br = new LinearGradientBrush(rtHalf, clrStart, clrEnd, LinearGradientMode.Horizontal);
+                rtFill.Width = nValueLength + 1;
+                br = new LinearGradientBrush(rtFill, clrStart, clrEnd, LinearGradientMode.Horizontal);
 
                 rtString = new RectangleF(rtThis.Width / 2 - 8, rtThis.Y + 3, rtThis.Width / 2 + 5, rtThis.Bottom - 1);
             }
             else
             {
                 int nValueLength = (int)(dblFill * rtClient.Height);
-                rtHalf.Y = rtClient.Y + rtClient.Height - nValueLength;
-                rtHalf.Height = nValueLength + 1;
+                rtFill.Y = rtClient.Y + rtClient.Height - nValueLength;
+                rtFill.Height = nValueLength + 1;
                 // The colours are reversed so the bottom of the bar shows clrStart, as the left
                 // edge does when horizontal.
-                br = new LinearGradientBrush(rtHalf, clrEnd, clrStart, LinearGradientMode.Vertical);
+                br = new LinearGradientBrush(rtFill, clrEnd, clrStart, LinearGradientMode.Vertical);
 
                 rtString = new RectangleF(rtThis.X + 1, rtThis.Height / 2 - 3, rtThis.Width - 1, rtThis.Height / 2 + 3);
             }
 
-            bgrpThis.Graphics.FillRectangle(br, rtHalf);
+            bgrpThis.Graphics.FillRectangle(br, rtFill);
             br.Dispose();
 
             // draw percent

@@ -26,7 +26,7 @@ namespace WindowsFormsSoundControlLibrary
         public SingleTimer()
         {
             InitializeComponent();
-            currentTime = new TimeSpan(0);
+            currentTime = TimeSpan.Zero;
             clrBack = Color.Blue;
             clrFont = Color.White;
         }
@@ -106,15 +106,15 @@ namespace WindowsFormsSoundControlLibrary
             Font timefont;
             // The font size, in points, is two thirds of the inner height; e.g. 91 - 2 = 89 gives
             // 59.
-            int tempsize = rtClient.Height * 2 / 3;
+            int fontSize = rtClient.Height * 2 / 3;
             // Formats as hours:minutes:seconds.milliseconds; the days part of the TimeSpan is not
             // shown.
-            string tempstr = string.Format("{0:hh\\:mm\\:ss\\.fff}", CurrentTime);
+            string timeText = string.Format("{0:hh\\:mm\\:ss\\.fff}", CurrentTime);
             try
             {
-                timefont = new Font("Arial", tempsize);
+                timefont = new Font("Arial", fontSize);
                 bgrpThis.Graphics.FillRectangle(brBack, rtThis);
-                bgrpThis.Graphics.DrawString(tempstr, timefont, brFont, rtThis);
+                bgrpThis.Graphics.DrawString(timeText, timefont, brFont, rtThis);
                 bgrpThis.Render();
                 timefont.Dispose();
             }

@@ -194,7 +194,7 @@ namespace WindowsFormsSoundControlLibrary {
             int i;
             // Bars are spaced by width plus gap, so the BarCount-1 gaps come out of the bar widths
             // and the last bar ends at the right of the spectrum area.
-            double flBarWidth = (double)(rtSpectram.Width - (BarCount - 1) * gap) / (double)(BarCount);
+            double flBarWidth = (double)(rtSpectram.Width - (BarCount - 1) * gap) / BarCount;
             rtBars = new RectangleF[BarCount];
             rtBars[0].X = rtSpectram.Left + 1;
             rtBars[0].Y = rtSpectram.Bottom;
@@ -253,13 +253,13 @@ namespace WindowsFormsSoundControlLibrary {
 
             // Bins per bar. For example, 512 bins across 16 bars gives 32 bins per bar, averaged
             // in dB.
-            int nSize = (int)((double)channelData.Length / (double)BarCount);
+            int nSize = (int)((double)channelData.Length / BarCount);
             for (int i = 0; i < BarCount; i++) {
                 double flSum = 0;
                 for (int j = 0; j < nSize; j++) {
                     // A zero bin gives log10(0) = -infinity, which makes the average -infinity and
                     // the bar height negative, so the bar is not drawn.
-                    flSum += 20 * Math.Log10((double)channelData[i * nSize + j]);
+                    flSum += 20 * Math.Log10(channelData[i * nSize + j]);
                 }
                 double flAvr = flSum / nSize;
                 // The cap is at +1 dB, just above maxDBValue, so a loud bar can exceed the
@@ -312,7 +312,7 @@ namespace WindowsFormsSoundControlLibrary {
             try {
                 bgrpThis.Render();        
             }
-            catch(Exception ex) {
+            catch(Exception) {
             }
         }
 
@@ -321,7 +321,7 @@ namespace WindowsFormsSoundControlLibrary {
                 bgrpThis.Graphics.FillRectangle(brBack, rtThis);
                 bgrpThis.Render();
             }
-            catch (Exception ex) {
+            catch (Exception) {
             }
         }
 
@@ -346,17 +346,17 @@ namespace WindowsFormsSoundControlLibrary {
             listAmpStr = new List<string>();
             listSamplePt = new List<PointF>();
             listSampleStr = new List<string>();
-            double flDbScale = 10;
+            double flDbStep = 10;
             for (i = 0; i <=9; i++) {
-                GraphicsPath path2 = new GraphicsPath();
+                GraphicsPath pathLine = new GraphicsPath();
                 PointF pt1 = new PointF();
                 PointF pt2 = new PointF();
                 pt1.X = rtSpectram.X;
                 pt2.X = rtSpectram.X + rtSpectram.Width;
                 pt1.Y = pt2.Y = rtSpectram.Height + rtSpectram.Y - vGap * i;
-                path2.AddLine(pt1, pt2);
-                pathGrid.AddPath(path2, false);
-                path2.Dispose();
+                pathLine.AddLine(pt1, pt2);
+                pathGrid.AddPath(pathLine, false);
+                pathLine.Dispose();
                 // Always true. Every grid line gets a label.
                 if(i >=0 ) {
                     string strDB;
@@ -367,7 +367,7 @@ namespace WindowsFormsSoundControlLibrary {
                         strDB = "dB";
                     }
                     else {
-                        strDB = Convert.ToString((int)(minDBValue + i * flDbScale));
+                        strDB = Convert.ToString((int)(minDBValue + i * flDbStep));
                         dbStrPt.Y -= 3;
                     }
                     listAmpStr.Add(strDB);
@@ -377,17 +377,17 @@ namespace WindowsFormsSoundControlLibrary {
             //
             // Sample rate
             //
-            int nFreqInter = (int)(flMaxFreq / 10.0f);
+            int nFreqInter = (int)(flMaxFreq / horizontalGaps);
             for (i = 0; i < (int)flMaxFreq; ) {
                 PointF pt1 = new PointF();
                 PointF pt2 = new PointF();
                 pt1.Y = rtSpectram.Y + rtSpectram.Height;
                 pt2.Y = rtSpectram.Y;
-                pt1.X = pt2.X = rtSpectram.X + (int)(((double)i / (double)(flMaxFreq)) * (double)(rtSpectram.Width));
-                GraphicsPath path2 = new GraphicsPath();
-                path2.AddLine(pt1, pt2);
-                pathGrid.AddPath(path2, false);
-                path2.Dispose();
+                pt1.X = pt2.X = rtSpectram.X + (int)(((double)i / flMaxFreq) * rtSpectram.Width);
+                GraphicsPath pathLine = new GraphicsPath();
+                pathLine.AddLine(pt1, pt2);
+                pathGrid.AddPath(pathLine, false);
+                pathLine.Dispose();
                 string strFreq;
                 if (i == 0) {
                     strFreq = "Freq";
