@@ -201,8 +201,8 @@ int run_argv(char *const argv[])
     if (p < 0) return 0;
     if (p == 0) {
         int fd = open("/dev/null", O_RDONLY);
-        dup2(fd, 0);
-        dup2(2, 1);
+        dup2(fd, STDIN_FILENO);
+        dup2(STDERR_FILENO, STDOUT_FILENO);
         execvp(argv[0], argv);
         _exit(127);
     }
@@ -402,7 +402,7 @@ API BOOL ChannelGetLevel(float *l)
     return 1;
 }
 
-static int pow2(int n)
+static int next_pow2(int n)
 {
     int N = 1;
     while (N < n) N <<= 1;
@@ -458,7 +458,7 @@ static void spectrum(long a, int c, int N, double *mag)
 API BOOL ChannelGetSpectrumLevel(float *l, int n)
 {
     long step = scan_step(), a = scan_frame;
-    int N = pow2(2 * n), k = step / N;
+    int N = next_pow2(2 * n), k = step / N;
     double *mag, *sum;
     memset(l, 0, 2 * n * sizeof *l);
     if (a >= g_doc.frames) return 0;
@@ -553,7 +553,7 @@ API BOOL SetVolume(float v) { volume = v; return 1; }
 
 API int GetFFTData(float *buf, int n)
 {
-    int N = pow2(2 * n);
+    int N = next_pow2(2 * n);
     double *mag;
     play_update();
     if (!playing) return 0;
